@@ -1,0 +1,305 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Reflection;
+
+using DataModel.Controllers.Firewall;
+
+namespace Services.Controllers.Firewall
+{
+    /// <summary>
+    /// Singleton front end for the firewall and its intrusion detection; engine notifications are
+    /// raised as events that each need a subscriber.
+    /// </summary>
+    public sealed class Firewall
+        : ControllerWrapper<Firewall, NorveLin.SBFirewallClass,
+            NorveLin.SBFirewall>, Interfaces.Firewall.IFirewall, Interfaces.IConfigurable<string>
+    {
+        #region Fields
+
+        [Obfuscation(Exclude = false)]
+        private EventHandler<Interfaces.Firewall.ConnectionEventArgs> connected;
+        [Obfuscation(Exclude = false)]
+        private string configuration;
+        [Obfuscation(Exclude = false)]
+        private EventHandler configurationChanged;
+        [Obfuscation(Exclude = false)]
+        private EventHandler<Interfaces.Firewall.FilterStatisticsEventArgs> filterStatisticsChanged;
+        [Obfuscation(Exclude = false)]
+        private EventHandler<Interfaces.Firewall.IdsStatisticsEventArgs> idsStatisticsChanged;
+        [Obfuscation(Exclude = false)]
+        private EventHandler<Interfaces.Firewall.NetworkStatisticsEventArgs> networkStatisticsChanged;
+        [Obfuscation(Exclude = false)]
+        private EventHandler<Interfaces.Firewall.PublishingEventArgs> publishing;
+        [Obfuscation(Exclude = false)]
+        private EventHandler<Interfaces.Firewall.ReportingEventArgs> reporting;
+        [Obfuscation(Exclude = false)]
+        private EventHandler<Interfaces.Firewall.StatusEventArgs> statusChanged;
+        [Obfuscation(Exclude = false)]
+        private bool canRaiseConfigurationChangedEvent = true;
+        #endregion
+
+        #region Constructors
+
+        private Firewall() : base()
+        {
+            log.Info("Firewall Controller.");
+        }
+        #endregion
+
+        #region FirewallController Implementation
+
+        public string Configuration
+        {
+            get
+            {
+                // Loaded lazily from the engine; later reads use the cache until a change callback
+                // or a set refreshes it.
+                if (this.configuration == null)
+                {
+                    this.GetConfiguration();
+                }
+
+                return this.configuration;
+            }
+            set
+            {
+                if (value != this.configuration)
+                {
+                    this.configuration = value;
+                    // The engine echoes this change through the config-change callback; the flag
+                    // keeps that echo from re-reading or notifying.
+                    this.canRaiseConfigurationChangedEvent = false;
+
+                    this.ControllerInstance.SetConfig(this.configuration);
+                }
+            }
+        }
+
+        public Status FirewallStatus
+        {
+            get
+            {
+                NorveLin.SBFirewall_StatusEnum status;
+
+                this.ControllerInstance.GetFWStatus(out status);
+
+                return status;
+            }
+        }
+
+        public string IdsRules
+        {
+            get
+            {
+                // Starts as null so that a COM failure while fetching the rules yields null
+                // instead of an exception.
+                string rulesXml=null;
+                try
+                {
+                    this.ControllerInstance.GetIDSRules(out rulesXml);
+                }
+                catch(COMException)
+                {
+
+                }
+
+                return rulesXml;
+            }
+        }
+
+        public IdsStatus IdsStatus
+        {
+            get
+            {
+                NorveLin.SBFirewall_IDSStatusEnum status;
+
+                this.ControllerInstance.GetFWIDSStatus(out status);
+
+                return status;
+            }
+        }
+
+        public bool LoggingState
+        {
+            get
+            {
+                sbyte state;
+
+                this.ControllerInstance.GetFWLoggingState(out state);
+
+                return 0 != state;
+            }
+            set
+            {
+                uint result;
+                // Booleans go to the engine as signed bytes, 1 for true and 0 for false; the
+                // result code is not checked.
+                this.ControllerInstance.SetFWLoggingState((sbyte)(value ? 1 : 0), out result);
+            }
+        }
+
+        public void CreateUserIdsRule(string idsInfo)
+        {
+            this.ControllerInstance.CreateUserIDSRule(idsInfo);
+        }
+
+        public void DeleteUserIdsRule(uint ruleId)
+        {
+            this.ControllerInstance.DeleteUserIDSRule(ruleId);
+        }
+
+        public void Disable()
+        {
+            this.ControllerInstance.DisableFW();
+        }
+
+        /// <summary>
+        /// Acts on the firewall as a whole through the engine's all-parts call, unlike Disable.
+        /// </summary>
+        public void DisableAll()
+        {
+            this.ControllerInstance.DisableAllFW();
+        }
+
+        public void Enable()
+        {
+            this.ControllerInstance.EnableFW();
+        }
+
+        public void EnableAll()
+        {
+            this.ControllerInstance.EnableAllFW();
+        }
+
+        public void EventRequest(string eventXml, EventRequest request)
+        {
+            this.ControllerInstance.FWEventRequest(eventXml, request);
+        }
+
+        public void LoadIdsRules()
+        {
+            this.ControllerInstance.LoadIDSRules();
+        }
+
+        public void PromptAnswer(string eventXml)
+        {
+            this.ControllerInstance.FWPromptAnswer(eventXml);
+        }
+
+        public string ResetRules(string configXml, DefaultState state)
+        {
+            string ruleset;
+
+            // Returns the ruleset the engine produces after resetting from configXml to the given
+            // default state.
+            this.ControllerInstance.FWResetRules(configXml, state, out ruleset);
+
+            return ruleset;
+        }
+
+        public void ResetStatistics()
+        {
+            this.ControllerInstance.FWResetStatistics();
+        }
+
+        public void ResetToDefaults(DefaultState state, bool deleteUserDefinedRules)
+        {
+            // The flag is passed as a signed byte: 1 also deletes user-defined rules, 0 keeps
+            // them.
+            this.ControllerInstance.FWResetToDefaults(state, (sbyte)(deleteUserDefinedRules ? 1 : 0));
+        }
+
+        public void ResetToPolicyDefaults()
+        {
+            this.ControllerInstance.FWResetToPolicyDefaults();
+        }
+
+        public void ResumeAllTraffic()
+        {
+            this.ControllerInstance.ResumeAllTraffic();
+        }
+
+        public void SimulatePublishingEvent(string eventXml)
+        {
+            this.ControllerInstance.FWSimulatePublishingEvent(eventXml);
+        }
+
+        public void StopAllTraffic()
+        {
+            this.ControllerInstance.StopAllTraffic();
+        }
+
+        public void UpdateUserIdsRule(string idsInfo)
+        {
+            this.ControllerInstance.UpdateUserIDSRule(idsInfo);
+        }
+
+        #region Event Handling
+        [Obfuscation(Exclude = false)]
+        private void FWConnectionsCB(string statsXml)
+        {
+            // Raised for each connection notification; throws if no handler is attached, like
+            // every callback in this class.
+            connected(this, new Interfaces.Firewall.ConnectionEventArgs(statsXml));
+        }
+
+        [Obfuscation(Exclude = false)]
+        private void FWConfigChangeCB()
+        {
+            // Only an outside change re-reads the configuration and notifies; a change made
+            // through the setter clears the flag and stays silent.
+            if (this.canRaiseConfigurationChangedEvent)
+            {
+                this.GetConfiguration();
+                this.configurationChanged(this, EventArgs.Empty);
+            }
+            else this.canRaiseConfigurationChangedEvent = true;
+        }
+
+        [Obfuscation(Exclude = false)]
+        private void FWFilterStatsCB(string statsXml)
+        {
+            this.filterStatisticsChanged(this, new Interfaces.Firewall.FilterStatisticsEventArgs(statsXml));
+        }
+
+        [Obfuscation(Exclude = false)]
+        private void FWIDSStatsCB(string statsXml)
+        {
+            this.idsStatisticsChanged(this, new Interfaces.Firewall.IdsStatisticsEventArgs(statsXml));
+        }
+
+        [Obfuscation(Exclude = false)]
+        private void FWNetworkStatsCB(string statsXml)
+        {
+            this.networkStatisticsChanged(this, new Interfaces.Firewall.NetworkStatisticsEventArgs(statsXml));
+        }
+
+        [Obfuscation(Exclude = false)]
+        private void FWPublishingCB(string eventXml)
+        {
+            this.publishing(this, new Interfaces.Firewall.PublishingEventArgs(eventXml));
+        }
+
+        [Obfuscation(Exclude = false)]
+        private void FWReportingCB(string eventXml)
+        {
+            this.reporting(this, new Interfaces.Firewall.ReportingEventArgs(eventXml));
+        }
+
+        [Obfuscation(Exclude = false)]
+        private void FWStatusChangeCB(NorveLin.SBFirewall_StatusEnum status)
+        {
+            this.statusChanged(this, new Interfaces.Firewall.StatusEventArgs(status));
+        }
+        #endregion
+
+        [Obfuscation(Exclude = false)]
+        private void GetConfiguration()
+        {
+            string configuration;
+            this.ControllerInstance.GetConfig(out configuration);
+            this.configuration = configuration;
+        }
+        #endregion
+    }
+}

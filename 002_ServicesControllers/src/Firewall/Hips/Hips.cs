@@ -1,0 +1,154 @@
+using System;
+using System.Reflection;
+
+using DataModel.Controllers.Firewall;
+
+namespace Services.Controllers.Firewall.Hips
+{
+    /// <summary>
+    /// Singleton front end for host intrusion prevention; it follows the same lazy configuration
+    /// caching and echo suppression as the firewall.
+    /// </summary>
+    public sealed class Hips
+        : ControllerWrapper<Hips, NorveLin.SBHIPSClass, NorveLin.SBHIPS>,
+          Interfaces.Firewall.Hips.IHips, Interfaces.IConfigurable<string>
+
+    {
+        #region Fields
+
+        [Obfuscation(Exclude = false)]
+        private string configuration;
+        [Obfuscation(Exclude = false)]
+        private EventHandler configurationChanged;
+        [Obfuscation(Exclude = false)]
+        private EventHandler<Interfaces.Firewall.Hips.PublishingEventArgs> publishing;
+        [Obfuscation(Exclude = false)]
+        private EventHandler<Interfaces.Firewall.Hips.ReportingEventArgs> reporting;
+        [Obfuscation(Exclude = false)]
+        private EventHandler<Interfaces.Firewall.Hips.StateEventArgs> stateChanged;
+        [Obfuscation(Exclude = false)]
+        private EventHandler statisticsChanged;
+        [Obfuscation(Exclude = false)]
+        private bool canRaiseConfigurationChangedEvent = true;
+        #endregion
+
+        #region Constructors
+
+        private Hips() : base()
+        {
+            log.Info("HIPS Controller.");
+        }
+        #endregion
+
+        #region HipsController Implementation
+
+        public string Configuration
+        {
+            get
+            {
+                // Fetched from the engine on first read and cached afterwards.
+                if (this.configuration == null)
+                {
+                    this.GetConfiguration();
+                }
+
+                return this.configuration;
+            }
+            set
+            {
+                if (value != this.configuration)
+                {
+                    this.configuration = value;
+                    // Makes the next config-change callback, expected from this set, skip the
+                    // reload and the event.
+                    this.canRaiseConfigurationChangedEvent = false;
+
+                    this.ControllerInstance.SetConfig(this.configuration);
+                }
+            }
+        }
+
+        public DataModel.Controllers.Firewall.Hips.State State
+        {
+            get
+            {
+                NorveLin.SBHIPS_StateEnum state;
+                this.ControllerInstance.GetHIPSState(out state);
+
+                return state;
+            }
+        }
+
+        public void Disable()
+        {
+            this.ControllerInstance.DisableHIPS();
+        }
+
+        public void Enable()
+        {
+            this.ControllerInstance.EnableHIPS();
+        }
+
+        public void ResetToDefaults(DefaultState state, bool deleteUserDefinedRules)
+        {
+            // True is sent as 1 so user-defined rules are deleted as well; false sends 0 and keeps
+            // them.
+            this.ControllerInstance.HIPSResetToDefaults(state, (sbyte)(deleteUserDefinedRules ? 1 : 0));
+        }
+
+        public void SimulatePublishingEvent(string eventXml)
+        {
+            this.ControllerInstance.HIPSSimulatePublishingEvent(eventXml);
+        }
+
+        #region Event Handling
+        [Obfuscation(Exclude = false)]
+        private void HIPSConfigChangeCB()
+        {
+            // Self-made changes only reset the flag; other changes reload the configuration and
+            // raise the event.
+            if (this.canRaiseConfigurationChangedEvent)
+            {
+                this.GetConfiguration();
+                configurationChanged(this, EventArgs.Empty);
+            }
+            else this.canRaiseConfigurationChangedEvent = true;
+        }
+
+        [Obfuscation(Exclude = false)]
+        private void HIPSPublishingCB(string eventXml)
+        {
+            this.publishing(this, new Interfaces.Firewall.Hips.PublishingEventArgs(eventXml));
+        }
+
+        [Obfuscation(Exclude = false)]
+        private void HIPSReportingCB(string eventXml)
+        {
+            this.reporting(this, new Interfaces.Firewall.Hips.ReportingEventArgs(eventXml));
+        }
+
+        [Obfuscation(Exclude = false)]
+        private void HIPSStateChangeCB(NorveLin.SBHIPS_StateEnum state)
+        {
+            this.stateChanged(this, new Interfaces.Firewall.Hips.StateEventArgs(state));
+        }
+
+        [Obfuscation(Exclude = false)]
+        private void HIPSStatsChangeCB()
+        {
+            // Carries no data; listeners must query for new statistics, and having no subscriber
+            // throws here.
+            this.statisticsChanged(this, EventArgs.Empty);
+        }
+        #endregion
+
+        [Obfuscation(Exclude = false)]
+        private void GetConfiguration()
+        {
+            string configuration;
+            this.ControllerInstance.GetConfig(out configuration);
+            this.configuration = configuration;
+        }
+        #endregion
+    }
+}

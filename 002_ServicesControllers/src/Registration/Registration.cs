@@ -1,0 +1,146 @@
+using System;
+using System.Reflection;
+
+using NorveLin;
+using Interfaces;
+using Interfaces.Registration;
+
+namespace Services.Controllers.Registration
+{
+    /// <summary>
+    /// Wraps the service's registration object and keeps a cached copy of its configuration string.
+    /// </summary>
+    public sealed class Registration : ControllerWrapper<Registration, NorveLin.SBRegistrationClass, NorveLin.SBRegistration>, IRegistration, IConfigurable<string>
+    {
+        [Obfuscation(Exclude = false)]
+        private string configuration;
+        [Obfuscation(Exclude = false)]
+        private EventHandler configurationChanged;
+        [Obfuscation(Exclude = false)]
+        private EventHandler<RegistrationCodeStatusEventArgs> registrationCodeStatusChanged;
+
+        /// <summary>
+        /// Cleared by the setter so the notification the service sends back for our own SetConfig
+        /// is swallowed once.
+        /// </summary>
+        [Obfuscation(Exclude = false)]
+        private bool canRaiseConfigurationChangedEvent = true;
+
+        private Registration()
+            : base()
+        {
+            log.Info("Registration Controller.");
+        }
+
+        #region Properties
+
+        public string Configuration
+        {
+            get
+            {
+                // The configuration is fetched on first read and then served from the field until
+                // a change notification refreshes it.
+                if(null == configuration)
+                {
+                    GetConfiguration();
+                }
+
+                return configuration;
+            }
+            set
+            {
+                // An unchanged value is skipped, so no suppressed notification is left pending.
+                if(value != configuration)
+                {
+                    configuration = value;
+                    // Set before SetConfig so that a notification arriving during the call already
+                    // sees the flag.
+                    canRaiseConfigurationChangedEvent = false;
+                    ControllerInstance.SetConfig(configuration);
+                }
+            }
+        }
+
+        public int NagFrequiency
+        {
+            get
+            {
+                int nagFrequency;
+                ControllerInstance.GetNagFrequency(out nagFrequency);
+                return nagFrequency;
+            }
+        }
+
+        public DataModel.Controllers.Registration.Status RegistrationStatus
+        {
+            get
+            {
+                SBRegistration_StatusEnum registrationCodeStatus;
+                ControllerInstance.GetRegistrationCodeStatus(out registrationCodeStatus);
+                // Cast directly, so the local Status values must match the service enum
+                // numerically.
+                return (DataModel.Controllers.Registration.Status)registrationCodeStatus;
+            }
+        }
+
+        #endregion
+
+        #region Methods
+
+        public void CheckRegistrationCodeStatus()
+        {
+            ControllerInstance.CheckRegistrationCodeStatus();
+        }
+
+        public void IsActionAllowed(DataModel.Controllers.Registration.Action action)
+        {
+            // The service's answer is not returned to the caller.
+            ControllerInstance.IsActionAllowed(action);
+        }
+
+        public void RegisterProduct(string registrationCode)
+        {
+            ControllerInstance.RegisterProduct(registrationCode);
+        }
+
+        public void UnregisterProduct()
+        {
+            ControllerInstance.UnregisterProduct();
+        }
+
+        [Obfuscation(Exclude = false)]
+        private void ConfigChangeCB()
+        {
+            // A notification after our own write only re-arms the flag; any other notification
+            // reloads the configuration and raises the event.
+            if(canRaiseConfigurationChangedEvent)
+            {
+                GetConfiguration();
+
+                // Raised without a null check, so it throws if nothing has subscribed.
+                configurationChanged(this, EventArgs.Empty);
+            }
+            else
+            {
+                canRaiseConfigurationChangedEvent = true;
+            }
+        }
+
+        [Obfuscation(Exclude = false)]
+        private void RegistrationCodeStatusChangeCB(SBRegistration_StatusEnum registrationCodeStatus)
+        {
+            // Raised without a null check, so it throws if nothing has subscribed.
+            registrationCodeStatusChanged(this, new RegistrationCodeStatusEventArgs(registrationCodeStatus));
+        }
+
+        [Obfuscation(Exclude = false)]
+        private void GetConfiguration()
+        {
+            string configuration;
+            ControllerInstance.GetConfig(out configuration);
+            this.configuration = configuration;
+        }
+
+        #endregion
+    }
+}

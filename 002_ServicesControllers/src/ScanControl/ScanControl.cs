@@ -1,0 +1,373 @@
+using System;
+using System.Diagnostics;
+using System.Reflection;
+
+using NorveLin;
+using DataModel.Controllers.ScanControl;
+using Interfaces;
+using Interfaces.ScanControl;
+
+namespace Services.Controllers.ScanControl
+{
+    /// <summary>
+    /// Wraps the service's scan object; its events subscribe the service's callbacks only when a
+    /// client subscribes here.
+    /// </summary>
+    public sealed class ScanControl : ControllerWrapper<ScanControl, NorveLin.SBScanControlClass, NorveLin.SBScanControl>, IScanControl, IConfigurable<string>
+    {
+        [Obfuscation(Exclude = false)]
+        private _ISBScanControlEvents_CleanerProgressCBEventHandler cleanerProgressCBEventHandler;
+        [Obfuscation(Exclude = false)]
+        private EventHandler<CleanerProgressChangedEventArgs> cleanerProgressChanged;
+        [Obfuscation(Exclude = false)]
+        private string configuration;
+        [Obfuscation(Exclude = false)]
+        private EventHandler configurationChanged;
+        [Obfuscation(Exclude = false)]
+        private _ISBScanControlEvents_ScanControlConfigChangeCBEventHandler scanControlConfigChangeCBEventHandler;
+        [Obfuscation(Exclude = false)]
+        private EventHandler<ScanProgressChangedEventArgs> scanProgressChanged;
+        /// <summary>
+        /// The four service-delegate fields are attached to the service's events in the event
+        /// accessors below.
+        /// </summary>
+        [Obfuscation(Exclude = false)]
+        private _ISBScanControlEvents_ScanProgressDetailsCB_ExEventHandler scanProgressDetailsCbExEventHandler;
+        [Obfuscation(Exclude = false)]
+        private EventHandler<ScanProgressStateChangedEventArgs> scanProgressStateChanged;
+        [Obfuscation(Exclude = false)]
+        private _ISBScanControlEvents_ScanProgressStateCBEventHandler scanProgressStateCBEventHandler;
+        /// <summary>
+        /// Last state passed on, used to drop repeated state notifications; it starts at the enum's
+        /// default value.
+        /// </summary>
+        [Obfuscation(Exclude = false)]
+        private SBScanControl_StateEnum state;
+
+        /// <summary>
+        /// Cleared by the setter so the echo of our own SetConfig is not raised to subscribers.
+        /// </summary>
+        [Obfuscation(Exclude = false)]
+        private bool canRaiseConfigurationChangedEvent = true;
+        /// <summary>
+        /// Captured once and sent with impersonated scans so the service knows which process asked.
+        /// </summary>
+        [Obfuscation(Exclude = false)]
+        private int processId = Process.GetCurrentProcess().Id;
+
+        private ScanControl()
+            : base()
+        {
+            log.Info("Scan Controller.");
+        }
+
+        #region Properties
+
+        public string Configuration
+        {
+            get
+            {
+                // The configuration is fetched on first read and then served from the field until
+                // a change notification refreshes it.
+                if(null == configuration)
+                {
+                    GetConfiguration();
+                }
+
+                return configuration;
+            }
+            set
+            {
+                // An unchanged value is skipped, so no suppressed notification is left pending.
+                if(value != configuration)
+                {
+                    configuration = value;
+                    // Set before SetConfig so that a notification arriving during the call already
+                    // sees the flag.
+                    canRaiseConfigurationChangedEvent = false;
+                    ControllerInstance.SetConfig(configuration);
+                }
+            }
+        }
+
+        public CurrentScanType CurrentScanType
+        {
+            get
+            {
+                SBScanControl_ScanTypeEnum type;
+                sbyte isManual = 0;
+                ControllerInstance.GetCurrentScanType(out type, out isManual);
+
+                // The service returns sbyte flags; any nonzero value means manual.
+                return new CurrentScanType(type, isManual != 0);
+            }
+        }
+
+        public bool IsRegisteredForBootTime
+        {
+            get
+            {
+                sbyte registrationStatus = 0;
+                ControllerInstance.GetBootTimeRegistrationStatus(out registrationStatus);
+
+                return registrationStatus != 0;
+            }
+        }
+
+        public string LastScanResultsPath
+        {
+            get
+            {
+                String pathToScanResults = null;
+                ControllerInstance.GetLastScanResultsPath(out pathToScanResults);
+                return pathToScanResults;
+            }
+        }
+
+        public NextScheduledScan NextScheduledScan
+        {
+            get
+            {
+                SBScanControl_ScanTypeEnum type;
+                String nextScheduledScan;
+                ControllerInstance.GetNextScheduledScanDateTime(out type, out nextScheduledScan);
+                // DateTime.Parse uses the current culture and throws if the service returns a
+                // string it cannot parse, or null.
+                return new NextScheduledScan(type, DateTime.Parse(nextScheduledScan));
+            }
+        }
+
+        public ScanCounts ScanCounts
+        {
+            get
+            {
+                uint compliance, fileCountScanned, fileRisksFound, registryCountScanned, registryRisksFound, processCountScanned;
+                uint processRisksFound, cookieCountScanned, cookieRisksFound, traceCountLastScan, traceCountThisScan;
+                // The service returns the counts in a different order than the ScanCounts
+                // constructor takes them, so each value is matched by name, not by position.
+                ControllerInstance.GetScanCounts(out fileCountScanned, out fileRisksFound, out registryCountScanned, out registryRisksFound,
+                    out processCountScanned, out processRisksFound, out traceCountThisScan, out traceCountLastScan, out compliance,
+                    out cookieCountScanned, out cookieRisksFound);
+                return new ScanCounts(traceCountThisScan, traceCountLastScan, processCountScanned, processRisksFound, fileCountScanned,
+                    fileRisksFound, registryCountScanned, registryRisksFound, cookieCountScanned, cookieRisksFound, compliance);
+            }
+        }
+
+        public ScanState ScanState
+        {
+            get
+            {
+                SBScanControl_StateEnum scannerState;
+                sbyte rebootRequired = 0;
+                ControllerInstance.GetScanState(out scannerState, out rebootRequired);
+                // Any nonzero sbyte from the service means a reboot is required.
+                return new ScanState(scannerState, rebootRequired != 0);
+            }
+        }
+
+        #endregion
+
+        #region Events
+
+        public event EventHandler<CleanerProgressChangedEventArgs> CleanerProgressChanged
+        {
+            add
+            {
+                // The service event is attached again on every add and detached on every remove,
+                // so attachments follow the subscriber count one for one.
+                ControllerInstance.CleanerProgressCB += cleanerProgressCBEventHandler;
+                cleanerProgressChanged += value;
+            }
+            remove
+            {
+                ControllerInstance.CleanerProgressCB -= cleanerProgressCBEventHandler;
+                cleanerProgressChanged -= value;
+            }
+        }
+
+        public event EventHandler ConfigurationChanged
+        {
+            add
+            {
+                ControllerInstance.ScanControlConfigChangeCB += scanControlConfigChangeCBEventHandler;
+                configurationChanged += value;
+            }
+            remove
+            {
+                ControllerInstance.ScanControlConfigChangeCB -= scanControlConfigChangeCBEventHandler;
+                configurationChanged -= value;
+            }
+        }
+
+        public event EventHandler<ScanProgressChangedEventArgs> ScanProgressChanged
+        {
+            add
+            {
+                ControllerInstance.ScanProgressDetailsCB_Ex += scanProgressDetailsCbExEventHandler;
+                scanProgressChanged += value;
+            }
+            remove
+            {
+                ControllerInstance.ScanProgressDetailsCB_Ex -= scanProgressDetailsCbExEventHandler;
+                scanProgressChanged -= value;
+            }
+        }
+
+        public event EventHandler<ScanProgressStateChangedEventArgs> ScanProgressStateChanged
+        {
+            add
+            {
+                ControllerInstance.ScanProgressStateCB += scanProgressStateCBEventHandler;
+                scanProgressStateChanged += value;
+            }
+            remove
+            {
+                ControllerInstance.ScanProgressStateCB -= scanProgressStateCBEventHandler;
+                scanProgressStateChanged -= value;
+            }
+        }
+
+        #endregion
+
+        #region Methods
+
+        public void Abort()
+        {
+            ControllerInstance.Abort();
+        }
+
+        public void Clean(String path)
+        {
+            ControllerInstance.Clean(path);
+        }
+
+        public void CleanMostRecent()
+        {
+            // Cleans whatever results path the service currently reports as the latest scan.
+            ControllerInstance.Clean(LastScanResultsPath);
+        }
+
+        public void DeleteHistoryFile(String path)
+        {
+            ControllerInstance.DeleteHistoryFile(path);
+        }
+
+        public String GetFileSignature(String path)
+        {
+            string signature = null;
+            ControllerInstance.GetFileSignature(path, out signature);
+            return signature;
+        }
+
+        public void Pause()
+        {
+            ControllerInstance.Pause();
+        }
+
+        public void PurgeHistory(HistoryType type)
+        {
+            ControllerInstance.PurgeHistory(type);
+        }
+
+        public void RegisterBootTimeScanner()
+        {
+            ControllerInstance.RegisterBootTimeScanner();
+        }
+
+        public void ResetStickyState()
+        {
+            ControllerInstance.ResetStickyState();
+        }
+
+        public void Resume()
+        {
+            ControllerInstance.Resume();
+        }
+
+        public void Scan(ScanType type)
+        {
+            ControllerInstance.Scan(type);
+        }
+
+        public uint ScanFile(string path)
+        {
+            uint riskCount = 0;
+            ControllerInstance.ScanFile(path, out riskCount);
+            return riskCount;
+        }
+
+        public void ScanImpersonate(ScanType type)
+        {
+            // Passes our own process id so the service can scan in that process's context.
+            ControllerInstance.ScanImpersonate(type, (uint)processId);
+        }
+
+        public void UnRegisterBootTimeScanner()
+        {
+            ControllerInstance.UnRegisterBootTimeScanner();
+        }
+
+        [Obfuscation(Exclude = false)]
+        private void CleanerProgressCB(uint threatId, String threatName, SBThreatDefinitions_TraceEnum traceType, String itemData, uint percentComplete)
+        {
+            // Raised without a null check, so it throws if nothing has subscribed.
+            cleanerProgressChanged(this, new CleanerProgressChangedEventArgs(threatId, threatName, traceType, itemData, percentComplete));
+        }
+
+        [Obfuscation(Exclude = false)]
+        private void ScanControlConfigChangeCB()
+        {
+            // A notification after our own write only re-arms the flag; any other notification
+            // reloads the configuration and raises the event.
+            if(canRaiseConfigurationChangedEvent)
+            {
+                GetConfiguration();
+
+                configurationChanged(this, EventArgs.Empty);
+
+            }
+            else
+            {
+                canRaiseConfigurationChangedEvent = true;
+            }
+        }
+
+        [Obfuscation(Exclude = false)]
+        private void ScanProgressDetailsCBEx(SBScanControl_StateEnum scannerState, SBThreatDefinitions_TraceEnum traceType, String foundThreatName,
+            String itemData, String category, uint threatId, uint numScanned, uint numFound, uint processCountScanned, uint processRisksFound,
+            uint registryCountScanned, uint registryRisksFound, uint fileCountScanned, uint fileRisksFound, uint cookieCountScanned,
+            uint cookieRisksFound, uint traceCountThisScan, uint totalTimePreviousScanSeconds, uint totalTimeCurrentScanSeconds)
+        {
+            // The service delivers previous-scan time before current-scan time; the arguments are
+            // built in the opposite order, current time then previous.
+            scanProgressChanged(this, new ScanProgressChangedEventArgs(scannerState, traceType, foundThreatName, itemData, category, threatId,
+                numScanned, numFound, processCountScanned, processRisksFound, registryCountScanned, registryRisksFound, fileCountScanned, fileRisksFound,
+                cookieCountScanned, cookieRisksFound, traceCountThisScan, totalTimeCurrentScanSeconds, totalTimePreviousScanSeconds));
+        }
+
+        [Obfuscation(Exclude = false)]
+        private void ScanProgressStateCB(SBScanControl_StateEnum scannerState, sbyte rebootRequired)
+        {
+            // Repeated notifications with an unchanged state are dropped; a first notification
+            // with the default state value is dropped as well.
+            if(state != scannerState)
+            {
+                state = scannerState;
+
+                // The reboot flag is passed on as the raw sbyte, unlike the ScanState property,
+                // which turns it into a bool.
+                scanProgressStateChanged(this, new ScanProgressStateChangedEventArgs(scannerState, rebootRequired));
+            }
+        }
+
+        [Obfuscation(Exclude = false)]
+        private void GetConfiguration()
+        {
+            string configuration;
+            ControllerInstance.GetConfig(out configuration);
+            this.configuration = configuration;
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,16 @@
+using System;
+using DataModel.Controllers.EmailAV;
+
+namespace Interfaces.EmailAV
+{
+    /// <summary>Event arguments for the state changed events.</summary>
+    public sealed partial class StateChangedEventArgs : EventArgs
+    {
+        /// <summary>Constructor for the State changed events.</summary>
+        public StateChangedEventArgs(State state)
+        {
+            // The state is stored unchanged; State is declared in another part of this class.
+            State = state;
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using System;
+using DataModel.Controllers.Firewall.Hips;
+
+namespace Interfaces.Firewall.Hips
+{
+    /// <summary>The State Event Arguments.</summary>
+    public sealed partial class StateEventArgs : EventArgs
+    {
+        /// <summary>Constructor for the StateEventArgs class.</summary>
+        /// <param name = "state">Value representing the current state.</param>
+        public StateEventArgs( State state )
+        {
+            // The state is stored unchanged; State is declared in another part of this partial
+            // class.
+            State = state;
+        }
+    }
+}
