@@ -43,12 +43,13 @@ namespace AVService.Stub
                     .GetField("hashtable", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
                 foreach (var type in typeof(ServiceHost).Assembly.GetTypes())
                 {
-                    foreach (ServesAttribute serves in type.GetCustomAttributes(typeof(ServesAttribute), false))
-                    {
-                        var component = Activator.CreateInstance(type);
-                        components[type] = component;
+                    var served = type.GetCustomAttributes(typeof(ServesAttribute), false);
+                    if (served.Length == 0)
+                        continue;
+                    var component = Activator.CreateInstance(type);
+                    components[type] = component;
+                    foreach (ServesAttribute serves in served)
                         table[serves.Coclass] = (ObjectCreationDelegate)(outer => Marshal.GetIUnknownForObject(component));
-                    }
                 }
             }
         }
