@@ -17,7 +17,9 @@ namespace Infrastructure
             T obj = default( T );
             XmlSerializer serializer = new XmlSerializer( typeof( T ) );
 
-            using( var strRead          = new StringReader( xml ) )
+            // Serialize's text starts with the byte-order mark of its encoding, which the reader
+            // would take for data at the root level.
+            using( var strRead          = new StringReader( xml.TrimStart( '\uFEFF' ) ) )
             using( var xmlTextReader    = new XmlTextReader( strRead ) )
             {
                 // With no resolver, external DTDs and entities are not fetched while parsing.

@@ -14,5 +14,8 @@ namespace Interfaces.ActiveProtection
             // part of this partial class.
             State = apState;
         }
+
+        /// <summary>Gets the new state of the ActiveProtection.</summary>
+        public State State { get; private set; }
     }
 }

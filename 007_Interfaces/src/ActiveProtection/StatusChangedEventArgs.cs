@@ -14,5 +14,8 @@ namespace Interfaces.ActiveProtection
             // part of this partial class.
             Status = apStatus;
         }
+
+        /// <summary>Gets the new status of the ActiveProtection.</summary>
+        public Status Status { get; private set; }
     }
 }

@@ -12,5 +12,8 @@ namespace Interfaces.EmailAV
             // The state is stored unchanged; State is declared in another part of this class.
             State = state;
         }
+
+        /// <summary>Gets the new state of the EmailAV.</summary>
+        public State State { get; private set; }
     }
 }

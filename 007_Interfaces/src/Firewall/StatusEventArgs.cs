@@ -14,5 +14,8 @@ namespace Interfaces.Firewall
             // this partial class.
             Status = status;
         }
+
+        /// <summary>Gets the new status of the firewall.</summary>
+        public Status Status { get; private set; }
     }
 }

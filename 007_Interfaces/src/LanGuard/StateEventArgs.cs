@@ -21,5 +21,8 @@ namespace Interfaces.LanGuard
 
         /// <summary>Gets a value that is nonzero if a reboot is required.</summary>
         public sbyte RebootRequired { get; private set; }
+
+        /// <summary>Gets the current state of the scanner.</summary>
+        public State ScannerState { get; private set; }
     }
 }

@@ -21,5 +21,8 @@ namespace Interfaces.Quarantine
                 Result = result
             };
         }
+
+        /// <summary>Gets the quarantine state change.</summary>
+        public State State { get; private set; }
     }
 }

@@ -14,5 +14,8 @@ namespace Interfaces.Registration
             // of this partial class.
             RegistrationCodeStatus = registrationCodeStatus;
         }
+
+        /// <summary>Gets the status of the registration code.</summary>
+        public Status RegistrationCodeStatus { get; private set; }
     }
 }

@@ -24,8 +24,11 @@ namespace Interfaces.ScanControl
                 PercentComplete = percentComplete,
                 ThreatId = threatId,
                 ThreatName = threatName,
-                TraceType = traceType
+                TraceType = (DataModel.Controllers.ScanControl.Trace)traceType
             };
         }
+
+        /// <summary>Gets the cleaner progress.</summary>
+        public CleanerProgress CleanerProgress { get; private set; }
     }
 }

@@ -40,5 +40,8 @@ namespace Interfaces.ScanControl
                 TotalTimePreviousScanSeconds = totalTimePreviousScanSeconds
             };
         }
+
+        /// <summary>Gets the scan progress.</summary>
+        public ScanProgress ProgressEvent { get; private set; }
     }
 }

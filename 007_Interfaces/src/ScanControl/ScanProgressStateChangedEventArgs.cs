@@ -19,5 +19,8 @@ namespace Interfaces.ScanControl
                 IsRebootRequired = 0 != rebootRequired
             };
         }
+
+        /// <summary>Gets the scan progress state.</summary>
+        public ScanProgressState State { get; private set; }
     }
 }

@@ -21,5 +21,8 @@ namespace Interfaces.Service
                 Param2 = param2
             };
         }
+
+        /// <summary>Gets the message sent to the clients.</summary>
+        public MessageToClient Message { get; private set; }
     }
 }

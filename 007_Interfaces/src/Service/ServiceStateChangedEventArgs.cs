@@ -14,5 +14,8 @@ namespace Interfaces.Service
             // partial class.
             State = state;
         }
+
+        /// <summary>Gets the new state of the service.</summary>
+        public State State { get; private set; }
     }
 }

@@ -24,5 +24,8 @@ namespace Interfaces.SoftwareUpdate
                 DownloadedBytes = downloadedBytes
             };
         }
+
+        /// <summary>Gets the software update status.</summary>
+        public SoftwareUpdateStatus Status { get; private set; }
     }
 }

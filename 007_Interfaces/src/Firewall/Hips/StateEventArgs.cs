@@ -14,5 +14,8 @@ namespace Interfaces.Firewall.Hips
             // class.
             State = state;
         }
+
+        /// <summary>Gets the new state of the HIPS.</summary>
+        public State State { get; private set; }
     }
 }

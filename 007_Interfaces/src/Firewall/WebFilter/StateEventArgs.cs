@@ -14,5 +14,8 @@ namespace Interfaces.Firewall.WebFilter
             // a WebFilter-specific state.
             State = state;
         }
+
+        /// <summary>Gets the new state of the web filter.</summary>
+        public Status State { get; private set; }
     }
 }

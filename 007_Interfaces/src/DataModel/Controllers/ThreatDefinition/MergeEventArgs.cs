@@ -20,5 +20,8 @@ namespace DataModel.Controllers.ThreatDefinition
                 Status = status
             };
         }
+
+        /// <summary>Gets the merge progress.</summary>
+        public Merge Merge { get; private set; }
     }
 }
