@@ -53,9 +53,9 @@ namespace PelvaNia.Plugins
         [Obfuscation(Exclude = false)]
         string IEngine.ScanForBadUrls(string content)
         {
-            // Network text is always scanned as TextType.NORMAL, and the EmailAV result is
+            // Network text is always scanned as TextType.Plain, and the EmailAV result is
             // returned unchanged.
-            return Singleton<EmailAV>.Instance.ScanForBadUrls(TextType.NORMAL, content);
+            return Singleton<EmailAV>.Instance.ScanForBadUrls(TextType.Plain, content);
         }
 
     }
