@@ -3,50 +3,6 @@ namespace NorveLin {
     
     
     /// <summary>
-    /// Dispatch interface for SBHIPS Class
-    /// </summary>
-    [System.Runtime.InteropServices.GuidAttribute("7B0A583D-A49E-467C-9DA3-2BCC7C5D03B4")]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
-    public interface ISBHIPS {
-        
-        /// <summary>
-        /// Get the HIPS agent configuration.
-        /// </summary>
-        void GetConfig([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] out string ConfigXml);
-        
-        /// <summary>
-        /// Set the HIPS agent configuration.
-        /// </summary>
-        void SetConfig([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string ConfigXml);
-        
-        /// <summary>
-        /// Reset the HIPS agent settings back to their default state.
-        /// </summary>
-        void HIPSResetToDefaults([System.Runtime.InteropServices.In()] SBFirewall_DefaultStateEnum fwMode, [System.Runtime.InteropServices.In()] sbyte DeleteUserDefinedRules);
-        
-        /// <summary>
-        /// Query the HIPS agent for its state.
-        /// </summary>
-        void GetHIPSState(out SBHIPS_StateEnum HIPSState);
-        
-        /// <summary>
-        /// Enable the HIPS agent protection.
-        /// </summary>
-        void EnableHIPS();
-        
-        /// <summary>
-        /// Disable the HIPS agent protection if allowed by current configuration settings.
-        /// </summary>
-        void DisableHIPS();
-        
-        /// <summary>
-        /// Simulate a publishing event to the HIPS agent over this Explicit Interface.
-        /// Debug purpose only. Not intended for resale.
-        /// </summary>
-        void HIPSSimulatePublishingEvent([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string HIPSEventXML);
-    }
-    
-    /// <summary>
     /// The state of the HIPS agent protection component.
     /// </summary>
     public enum SBHIPS_StateEnum {
@@ -103,6 +59,21 @@ namespace NorveLin {
         /// </summary>
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void HIPSSimulatePublishingEvent([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string HIPSEventXML);
+
+        [method: System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _ISBHIPSEvents_HIPSConfigChangeCBEventHandler HIPSConfigChangeCB;
+
+        [method: System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _ISBHIPSEvents_HIPSStateChangeCBEventHandler HIPSStateChangeCB;
+
+        [method: System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _ISBHIPSEvents_HIPSPublishingCBEventHandler HIPSPublishingCB;
+
+        [method: System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _ISBHIPSEvents_HIPSReportingCBEventHandler HIPSReportingCB;
+
+        [method: System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _ISBHIPSEvents_HIPSStatsChangeCBEventHandler HIPSStatsChangeCB;
     }
 
     /// <summary>
@@ -110,7 +81,7 @@ namespace NorveLin {
     /// </summary>
     [System.Runtime.InteropServices.GuidAttribute("303DC6AF-F363-4745-9350-D45544CC573B")]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
-    public interface SBHIPS {
+    public interface SBHIPS : _ISBHIPSEvents_Event {
         
         /// <summary>
         /// Get the HIPS agent configuration.
@@ -165,10 +136,34 @@ namespace NorveLin {
     public interface _ISBHIPSEvents {
         
         /// <summary>
-        /// Receive the state of the AP component
+        /// Receive the state of the HIPS component
         /// </summary>
         [System.Runtime.InteropServices.DispIdAttribute(1)]
-        void AvastPacksState(SBHIPS_StateEnum APState);
+        void HIPSStateChangeCB(SBHIPS_StateEnum APState);
+        
+        /// <summary>
+        /// The configuration of the HIPS agent has changed.
+        /// </summary>
+        [System.Runtime.InteropServices.DispIdAttribute(2)]
+        void HIPSConfigChangeCB();
+        
+        /// <summary>
+        /// Receive a HIPS event published to the user.
+        /// </summary>
+        [System.Runtime.InteropServices.DispIdAttribute(3)]
+        void HIPSPublishingCB([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string HIPSEventXML);
+        
+        /// <summary>
+        /// Receive a HIPS event reported for the log.
+        /// </summary>
+        [System.Runtime.InteropServices.DispIdAttribute(4)]
+        void HIPSReportingCB([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string HIPSEventXML);
+        
+        /// <summary>
+        /// The HIPS statistics have changed.
+        /// </summary>
+        [System.Runtime.InteropServices.DispIdAttribute(5)]
+        void HIPSStatsChangeCB();
     }
     
     /// <summary>
@@ -269,5 +264,270 @@ namespace NorveLin {
         SBFirewall_DefaultStateOff = 1,
         
         SBFirewall_DefaultStateSave = 2,
+    }
+
+    /// <summary>
+    /// Handler for the HIPSConfigChangeCB callback of _ISBHIPSEvents.
+    /// </summary>
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public delegate void _ISBHIPSEvents_HIPSConfigChangeCBEventHandler();
+
+    /// <summary>
+    /// Handler for the HIPSStateChangeCB callback of _ISBHIPSEvents.
+    /// </summary>
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public delegate void _ISBHIPSEvents_HIPSStateChangeCBEventHandler(SBHIPS_StateEnum HIPSState);
+
+    /// <summary>
+    /// Handler for the HIPSPublishingCB callback of _ISBHIPSEvents.
+    /// </summary>
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public delegate void _ISBHIPSEvents_HIPSPublishingCBEventHandler([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string HIPSEventXML);
+
+    /// <summary>
+    /// Handler for the HIPSReportingCB callback of _ISBHIPSEvents.
+    /// </summary>
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public delegate void _ISBHIPSEvents_HIPSReportingCBEventHandler([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string HIPSEventXML);
+
+    /// <summary>
+    /// Handler for the HIPSStatsChangeCB callback of _ISBHIPSEvents.
+    /// </summary>
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public delegate void _ISBHIPSEvents_HIPSStatsChangeCBEventHandler();
+
+    /// <summary>
+    /// The callbacks of _ISBHIPSEvents as .NET events; adding a handler connects it to the component.
+    /// </summary>
+    [System.Runtime.InteropServices.GuidAttribute("AA074B83-C937-4C24-82CF-AC0736431D93")]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
+    public interface _ISBHIPSEvents_Event {
+
+        event _ISBHIPSEvents_HIPSConfigChangeCBEventHandler HIPSConfigChangeCB;
+
+        event _ISBHIPSEvents_HIPSStateChangeCBEventHandler HIPSStateChangeCB;
+
+        event _ISBHIPSEvents_HIPSPublishingCBEventHandler HIPSPublishingCB;
+
+        event _ISBHIPSEvents_HIPSReportingCBEventHandler HIPSReportingCB;
+
+        event _ISBHIPSEvents_HIPSStatsChangeCBEventHandler HIPSStatsChangeCB;
+    }
+
+    /// <summary>
+    /// The state of the Active Protection component.
+    /// </summary>
+    public enum SBActiveProtection_StateEnum {
+
+        SBActiveProtection_StateUnspecified = 0,
+
+        SBActiveProtection_StateDisabled = 1,
+
+        SBActiveProtection_StateEnabled = 2,
+
+        SBActiveProtection_StateSnoozed = 3,
+    }
+
+    /// <summary>
+    /// The status of the Active Protection component.
+    /// </summary>
+    public enum SBActiveProtection_StatusEnum {
+
+        SBActiveProtection_StatusUnspecified = 0,
+
+        SBActiveProtection_StatusOK = 1,
+
+        SBActiveProtection_StatusRebootRequired = 2,
+
+        SBActiveProtection_StatusError = 3,
+    }
+
+    /// <summary>
+    /// The user's answer to an Active Protection prompt.
+    /// </summary>
+    public enum SBActiveProtection_PromptAnswerEnum {
+
+        SBActiveProtection_PromptAnswerUnspecified = 0,
+
+        SBActiveProtection_PromptAnswerAllow = 1,
+
+        SBActiveProtection_PromptAnswerAllowAlways = 2,
+
+        SBActiveProtection_PromptAnswerBlock = 3,
+
+        SBActiveProtection_PromptAnswerBlockAlways = 4,
+
+        SBActiveProtection_PromptAnswerQuarantine = 5,
+
+        SBActiveProtection_PromptAnswerPromptAcknowledgement = 6,
+    }
+
+    /// <summary>
+    /// The result of the action taken on a prompt's application.
+    /// </summary>
+    public enum SBActiveProtection_ActionResultEnum {
+
+        SBActiveProtection_ActionResultUnspecified = 0,
+
+        SBActiveProtection_ActionResultSuccess = 1,
+
+        SBActiveProtection_ActionResultUnableToQuarantine = 2,
+
+        SBActiveProtection_ActionResultUnableToKillProcess = 3,
+    }
+
+    /// <summary>
+    /// The event types provided by the Active Protection component.
+    /// </summary>
+    [System.Runtime.InteropServices.GuidAttribute("B62EFDFF-676A-46EB-BD95-AABD25845DEA")]
+    [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
+    public interface _ISBActiveProtectionEvents {
+
+        /// <summary>
+        /// Receive an Active Protection event published to the user.
+        /// </summary>
+        [System.Runtime.InteropServices.DispIdAttribute(1)]
+        void APPublishingCB([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string APEventXML);
+
+        /// <summary>
+        /// Receive an Active Protection event reported for the log.
+        /// </summary>
+        [System.Runtime.InteropServices.DispIdAttribute(2)]
+        void APReportingCB([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string APEventXML);
+
+        /// <summary>
+        /// Receive the state of the Active Protection component.
+        /// </summary>
+        [System.Runtime.InteropServices.DispIdAttribute(3)]
+        void APStateChangeCB([System.Runtime.InteropServices.In()] SBActiveProtection_StateEnum APState);
+
+        /// <summary>
+        /// Receive the status of the Active Protection component.
+        /// </summary>
+        [System.Runtime.InteropServices.DispIdAttribute(4)]
+        void APStatusChangeCB([System.Runtime.InteropServices.In()] SBActiveProtection_StatusEnum APStatus);
+
+        /// <summary>
+        /// The configuration of the Active Protection component has changed.
+        /// </summary>
+        [System.Runtime.InteropServices.DispIdAttribute(5)]
+        void APConfigChangeCB();
+    }
+
+    /// <summary>
+    /// Handler for the APPublishingCB callback of _ISBActiveProtectionEvents.
+    /// </summary>
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public delegate void _ISBActiveProtectionEvents_APPublishingCBEventHandler([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string APEventXML);
+
+    /// <summary>
+    /// Handler for the APReportingCB callback of _ISBActiveProtectionEvents.
+    /// </summary>
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public delegate void _ISBActiveProtectionEvents_APReportingCBEventHandler([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string APEventXML);
+
+    /// <summary>
+    /// Handler for the APStateChangeCB callback of _ISBActiveProtectionEvents.
+    /// </summary>
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public delegate void _ISBActiveProtectionEvents_APStateChangeCBEventHandler([System.Runtime.InteropServices.In()] SBActiveProtection_StateEnum APState);
+
+    /// <summary>
+    /// Handler for the APStatusChangeCB callback of _ISBActiveProtectionEvents.
+    /// </summary>
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public delegate void _ISBActiveProtectionEvents_APStatusChangeCBEventHandler([System.Runtime.InteropServices.In()] SBActiveProtection_StatusEnum APStatus);
+
+    /// <summary>
+    /// Handler for the APConfigChangeCB callback of _ISBActiveProtectionEvents.
+    /// </summary>
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public delegate void _ISBActiveProtectionEvents_APConfigChangeCBEventHandler();
+
+    /// <summary>
+    /// The callbacks of _ISBActiveProtectionEvents as .NET events; adding a handler connects it to the component.
+    /// </summary>
+    [System.Runtime.InteropServices.GuidAttribute("9AD4086E-94C1-49C8-8B49-9B0E59CC0E7A")]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
+    public interface _ISBActiveProtectionEvents_Event {
+
+        event _ISBActiveProtectionEvents_APPublishingCBEventHandler APPublishingCB;
+
+        event _ISBActiveProtectionEvents_APReportingCBEventHandler APReportingCB;
+
+        event _ISBActiveProtectionEvents_APStateChangeCBEventHandler APStateChangeCB;
+
+        event _ISBActiveProtectionEvents_APStatusChangeCBEventHandler APStatusChangeCB;
+
+        event _ISBActiveProtectionEvents_APConfigChangeCBEventHandler APConfigChangeCB;
+    }
+
+    /// <summary>
+    /// The class interface of SBActiveProtectionClass: ISBActiveProtection and its events.
+    /// </summary>
+    [System.Runtime.InteropServices.GuidAttribute("AF9AD10F-D949-404D-9E54-6ED8CEB86CA8")]
+    [System.Runtime.InteropServices.CoClassAttribute(typeof(SBActiveProtectionClass))]
+    public interface SBActiveProtection : ISBActiveProtection, _ISBActiveProtectionEvents_Event {
+    }
+
+    /// <summary>
+    /// Represents the runtime class implementing the interface ISBActiveProtection that is marked with <see cref="ClassInterfaceType.None"/>.
+    /// This class supports the NorveLin.ISBActiveProtection interface and is the default interface.
+    /// </summary>
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.ComSourceInterfacesAttribute("NorveLin._ISBActiveProtectionEvents\0\0")]
+    [System.Runtime.InteropServices.ClassInterfaceAttribute(ClassInterfaceType.None)]
+    [System.Runtime.InteropServices.GuidAttribute("B28F7108-8466-46C7-B567-4AE8F1772C90")]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
+    public class SBActiveProtectionClass : ISBActiveProtection, SBActiveProtection, _ISBActiveProtectionEvents_Event {
+
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void GetAPState([Out] out SBActiveProtection_StateEnum APState, [Out] out SBActiveProtection_StatusEnum APstatus);
+
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void GetConfig([MarshalAs(UnmanagedType.BStr)][Out] out string ConfigXml);
+
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void SetConfig([MarshalAs(UnmanagedType.BStr)][In] string ConfigXml);
+
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void APPromptAnswer([MarshalAs(UnmanagedType.BStr)][In] string msgId, [In] SBActiveProtection_PromptAnswerEnum Answer, [MarshalAs(UnmanagedType.BStr)][In] string userName, out SBActiveProtection_ActionResultEnum result);
+
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void EnableAP();
+
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void DisableAP();
+
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void SnoozeAP([In] sbyte snooze);
+
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void APSimulatePublishingEvent([MarshalAs(UnmanagedType.BStr)][In] string APEventXML);
+
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void SetAPLoggingState([In] sbyte enable, out uint result);
+
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void GetAPLoggingState([Out] out sbyte enable);
+
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void AddPid([In] uint Pid, out uint result);
+
+        [method: System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _ISBActiveProtectionEvents_APPublishingCBEventHandler APPublishingCB;
+
+        [method: System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _ISBActiveProtectionEvents_APReportingCBEventHandler APReportingCB;
+
+        [method: System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _ISBActiveProtectionEvents_APStateChangeCBEventHandler APStateChangeCB;
+
+        [method: System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _ISBActiveProtectionEvents_APStatusChangeCBEventHandler APStatusChangeCB;
+
+        [method: System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _ISBActiveProtectionEvents_APConfigChangeCBEventHandler APConfigChangeCB;
     }
 }

@@ -178,110 +178,277 @@ namespace NorveLin {
     }
     
     /// <summary>
-    /// Dispatch interface for SBFirewall Class
+    /// The status of the intrusion detection system.
     /// </summary>
-    [System.Runtime.InteropServices.GuidAttribute("1B5DBEEC-A077-4E7C-99A3-E32DE2AA873D")]
+    public enum SBFirewall_IDSStatusEnum {
+
+        SBFirewall_IDSStatusRunning = 0,
+
+        SBFirewall_IDSStatusStopped = 1,
+
+        SBFirewall_IDSStatusError = 2,
+    }
+
+    /// <summary>
+    /// The data or action requested with a firewall event.
+    /// </summary>
+    public enum SBFirewall_EventRequestEnum {
+
+        SBFirewall_EventRequestNone = 0,
+
+        SBFirewall_EventRequestCreateRule = 1,
+
+        SBFirewall_EventRequestDisableRule = 2,
+
+        SBFirewall_EventRequestAddToTrustedZone = 3,
+
+        SBFirewall_EventRequestAddToInetZone = 4,
+
+        SBFirewall_EventRequestRemoveNotify = 5,
+    }
+
+    /// <summary>
+    /// The event types provided by the Firewall component.
+    /// </summary>
+    [System.Runtime.InteropServices.GuidAttribute("21F7A7E0-1821-496C-B7F5-AEE8A9730DC9")]
+    [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
-    public interface ISBFirewall {
-        
+    public interface _ISBFirewallEvents {
+
         /// <summary>
-        /// Get the configuration information for the component.
+        /// The configuration of the firewall has changed.
         /// </summary>
-        void GetConfig([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] out string ConfigXml);
-        
+        [System.Runtime.InteropServices.DispIdAttribute(1)]
+        void FWConfigChangeCB();
+
         /// <summary>
-        /// Set the configuration of the component.  This method will change the configuration settings for the server side component, including flushing the cache.
+        /// Receive the status of the firewall.
         /// </summary>
-        void SetConfig([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string ConfigXml);
-        
+        [System.Runtime.InteropServices.DispIdAttribute(2)]
+        void FWStatusChangeCB([System.Runtime.InteropServices.In()] SBFirewall_StatusEnum FWStatus);
+
         /// <summary>
-        /// Remove all Firewall rules and reset the FW state to off or on.
+        /// Receive a firewall event published to the user.
         /// </summary>
-        void ResetToDefaults([System.Runtime.InteropServices.In()] SBFirewall_DefaultStateEnum fwMode, [System.Runtime.InteropServices.In()] sbyte DeleteUserDefinedRules);
-        
+        [System.Runtime.InteropServices.DispIdAttribute(3)]
+        void FWPublishingCB([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string FWEventXML);
+
         /// <summary>
-        /// Add an inbound Firewall rule to the device.
+        /// Receive a firewall event reported for the log.
         /// </summary>
-        void AddGenericInboundMatchSettings([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string AppPath, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string AppRulePath, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string AppName, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string IPAddress, [System.Runtime.InteropServices.In()] SBFirewall_ProtocolEnum Protocol, [System.Runtime.InteropServices.In()] SBFirewall_PortTypeEnum PortType, [System.Runtime.InteropServices.In()] short ServerPort, [System.Runtime.InteropServices.In()] short ServerPort2, [System.Runtime.InteropServices.In()] SBFirewall_RuleScopeEnum Scope, [System.Runtime.InteropServices.In()] sbyte Remote);
-        
+        [System.Runtime.InteropServices.DispIdAttribute(4)]
+        void FWReportingCB([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string FWEventXML);
+
         /// <summary>
-        /// Add an outbound Firewall rule to the device.
+        /// Receive the network statistics requested by FWEventRequest.
         /// </summary>
-        void AddGenericOutboundMatchSettings([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string AppPath, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string AppRulePath, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string AppName, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string IPAddress, [System.Runtime.InteropServices.In()] SBFirewall_ProtocolEnum Protocol, [System.Runtime.InteropServices.In()] SBFirewall_PortTypeEnum PortType, [System.Runtime.InteropServices.In()] short ServerPort, [System.Runtime.InteropServices.In()] short ServerPort2, [System.Runtime.InteropServices.In()] SBFirewall_RuleScopeEnum Scope, [System.Runtime.InteropServices.In()] sbyte Remote);
-        
+        [System.Runtime.InteropServices.DispIdAttribute(5)]
+        void FWNetworkStatsCB([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string StatsXml);
+
         /// <summary>
-        /// Alter an existing rule to monitor messages to a specific IP address.
+        /// Receive the IDS statistics requested by FWEventRequest.
         /// </summary>
-        void ModifyMatchSettings([System.Runtime.InteropServices.In()] uint RuleIndex, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string IPAddressToAdd, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string IPAddressToRemove);
-        
+        [System.Runtime.InteropServices.DispIdAttribute(6)]
+        void FWIDSStatsCB([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string StatsXml);
+
         /// <summary>
-        /// Request the number of Firewall rules defined in the Firewall.
+        /// Receive the filter statistics requested by FWEventRequest.
         /// </summary>
-        void GetRuleCount(out uint Count);
-        
+        [System.Runtime.InteropServices.DispIdAttribute(7)]
+        void FWFilterStatsCB([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string StatsXml);
+
         /// <summary>
-        /// Request the settings for a Firewall in memory.
+        /// Receive the connections requested by FWEventRequest.
         /// </summary>
-        void GetRuleInfo([System.Runtime.InteropServices.In()] uint RuleIndex, out SBFirewall_RuleScopeEnum Scope, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string IPAddress, out sbyte Remote);
-        
-        /// <summary>
-        /// Request the rule information for a Firewall in memory.
-        /// </summary>
-        void GetRuleInfo2([System.Runtime.InteropServices.In()] uint RuleIndex, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] out string AppPath, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] out string AppName, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] out string IPAddress, out SBFirewall_ProtocolEnum Protocol, out SBFirewall_PortTypeEnum PortType, out short ServerPort, out short ServerPort2, out SBFirewall_RuleScopeEnum Scope, out sbyte Remote);
-        
-        /// <summary>
-        /// Validate an application path based on rules in the FW.
-        /// </summary>
-        void ApplicationPathValidation([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string AppPath, out sbyte Match);
-        
-        /// <summary>
-        /// Get the current status of the Firewall.
-        /// </summary>
-        void GetStatus(out SBFirewall_StatusEnum Status);
-        
-        /// <summary>
-        /// Determine if the FW is initialized.
-        /// </summary>
-        void GetInitialized(out sbyte Initalized);
-        
-        /// <summary>
-        /// Turn ON the Firewall.
-        /// </summary>
-        void Enable();
-        
-        /// <summary>
-        /// Turn OFF the Firewall.
-        /// </summary>
-        void Disable();
-        
-        /// <summary>
-        /// Records FW's response to a received Prompt.
-        /// </summary>
-        void RecordPromptResponse([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string PromptGUID);
-        
-        /// <summary>
-        /// Retrieve details about a Prompt known by the FW by the GUID.
-        /// </summary>
-        void GetPromptInfo([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string PromptGUID, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] out string PromptContents);
-        
-        /// <summary>
-        /// For test purposes only. This should not be used on a production system.
-        /// </summary>
-        void PublishMessage([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string Contents);
-        
-        /// <summary>
-        /// For test purposes only. This should not be used on a production system.
-        /// </summary>
-        void PublishAPMessage([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string Contents);
-        
-        /// <summary>
-        /// For test purposes only. This should not be used on a production system.
-        /// </summary>
-        void SimulatePromptEvent([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string PromptContents);
-        
-        /// <summary>
-        /// For test purposes only. This should not be used on a production system.
-        /// </summary>
-        void InvokePromptEvent([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string PromptGUID);
+        [System.Runtime.InteropServices.DispIdAttribute(8)]
+        void FWConnectionsCB([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string StatsXml);
+    }
+
+    /// <summary>
+    /// Handler for the FWConfigChangeCB callback of _ISBFirewallEvents.
+    /// </summary>
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public delegate void _ISBFirewallEvents_FWConfigChangeCBEventHandler();
+
+    /// <summary>
+    /// Handler for the FWStatusChangeCB callback of _ISBFirewallEvents.
+    /// </summary>
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public delegate void _ISBFirewallEvents_FWStatusChangeCBEventHandler([System.Runtime.InteropServices.In()] SBFirewall_StatusEnum FWStatus);
+
+    /// <summary>
+    /// Handler for the FWPublishingCB callback of _ISBFirewallEvents.
+    /// </summary>
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public delegate void _ISBFirewallEvents_FWPublishingCBEventHandler([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string FWEventXML);
+
+    /// <summary>
+    /// Handler for the FWReportingCB callback of _ISBFirewallEvents.
+    /// </summary>
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public delegate void _ISBFirewallEvents_FWReportingCBEventHandler([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string FWEventXML);
+
+    /// <summary>
+    /// Handler for the FWNetworkStatsCB callback of _ISBFirewallEvents.
+    /// </summary>
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public delegate void _ISBFirewallEvents_FWNetworkStatsCBEventHandler([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string StatsXml);
+
+    /// <summary>
+    /// Handler for the FWIDSStatsCB callback of _ISBFirewallEvents.
+    /// </summary>
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public delegate void _ISBFirewallEvents_FWIDSStatsCBEventHandler([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string StatsXml);
+
+    /// <summary>
+    /// Handler for the FWFilterStatsCB callback of _ISBFirewallEvents.
+    /// </summary>
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public delegate void _ISBFirewallEvents_FWFilterStatsCBEventHandler([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string StatsXml);
+
+    /// <summary>
+    /// Handler for the FWConnectionsCB callback of _ISBFirewallEvents.
+    /// </summary>
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public delegate void _ISBFirewallEvents_FWConnectionsCBEventHandler([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string StatsXml);
+
+    /// <summary>
+    /// The callbacks of _ISBFirewallEvents as .NET events; adding a handler connects it to the component.
+    /// </summary>
+    [System.Runtime.InteropServices.GuidAttribute("9C6A94AC-3129-42DA-B5DE-D7251304717B")]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
+    public interface _ISBFirewallEvents_Event {
+
+        event _ISBFirewallEvents_FWConfigChangeCBEventHandler FWConfigChangeCB;
+
+        event _ISBFirewallEvents_FWStatusChangeCBEventHandler FWStatusChangeCB;
+
+        event _ISBFirewallEvents_FWPublishingCBEventHandler FWPublishingCB;
+
+        event _ISBFirewallEvents_FWReportingCBEventHandler FWReportingCB;
+
+        event _ISBFirewallEvents_FWNetworkStatsCBEventHandler FWNetworkStatsCB;
+
+        event _ISBFirewallEvents_FWIDSStatsCBEventHandler FWIDSStatsCB;
+
+        event _ISBFirewallEvents_FWFilterStatsCBEventHandler FWFilterStatsCB;
+
+        event _ISBFirewallEvents_FWConnectionsCBEventHandler FWConnectionsCB;
+    }
+
+    /// <summary>
+    /// The class interface of SBFirewallClass: ISBFirewall and its events.
+    /// </summary>
+    [System.Runtime.InteropServices.GuidAttribute("C1030D81-AF45-4546-9B2A-BCE28707833A")]
+    [System.Runtime.InteropServices.CoClassAttribute(typeof(SBFirewallClass))]
+    public interface SBFirewall : ISBFirewall, _ISBFirewallEvents_Event {
+    }
+
+    /// <summary>
+    /// Represents the runtime class implementing the interface ISBFirewall that is marked with <see cref="ClassInterfaceType.None"/>.
+    /// This class supports the NorveLin.ISBFirewall interface and is the default interface.
+    /// </summary>
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.ComSourceInterfacesAttribute("NorveLin._ISBFirewallEvents\0\0")]
+    [System.Runtime.InteropServices.ClassInterfaceAttribute(ClassInterfaceType.None)]
+    [System.Runtime.InteropServices.GuidAttribute("FCB5CD72-3B42-4817-962A-83E461E08BD0")]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
+    public class SBFirewallClass : ISBFirewall, SBFirewall, _ISBFirewallEvents_Event {
+
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void GetConfig([MarshalAs(UnmanagedType.BStr)][Out] out string ConfigXml);
+
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void SetConfig([MarshalAs(UnmanagedType.BStr)][In] string ConfigXml);
+
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void GetFWStatus([Out] out SBFirewall_StatusEnum FWStatus);
+
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void GetFWIDSStatus([Out] out SBFirewall_IDSStatusEnum IDSStatus);
+
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void EnableFW();
+
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void DisableFW();
+
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void EnableAllFW();
+
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void DisableAllFW();
+
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void StopAllTraffic();
+
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void ResumeAllTraffic();
+
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void SetFWLoggingState([In] sbyte enable, out uint result);
+
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void GetFWLoggingState([Out] out sbyte enable);
+
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void CreateUserIDSRule([MarshalAs(UnmanagedType.BStr)][In] string IdsInfo);
+
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void UpdateUserIDSRule([MarshalAs(UnmanagedType.BStr)][In] string IdsInfo);
+
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void DeleteUserIDSRule([In] uint RuleId);
+
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void LoadIDSRules();
+
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void GetIDSRules([MarshalAs(UnmanagedType.BStr)][Out] out string IdsInfoPtr);
+
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void FWPromptAnswer([MarshalAs(UnmanagedType.BStr)][In] string FWEventXML);
+
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void FWEventRequest([MarshalAs(UnmanagedType.BStr)][In] string FWEventXML, [In] SBFirewall_EventRequestEnum request);
+
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void FWResetToPolicyDefaults();
+
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void FWResetToDefaults([In] SBFirewall_DefaultStateEnum fwMode, [In] sbyte DeleteUserDefinedRules);
+
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void FWResetRules([MarshalAs(UnmanagedType.BStr)][In] string OldConfigXml, [In] SBFirewall_DefaultStateEnum fwMode, [MarshalAs(UnmanagedType.BStr)][Out] out string NewConfigXml);
+
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void FWResetStatistics();
+
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void FWSimulatePublishingEvent([MarshalAs(UnmanagedType.BStr)][In] string FWEventXML);
+
+        [method: System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _ISBFirewallEvents_FWConfigChangeCBEventHandler FWConfigChangeCB;
+
+        [method: System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _ISBFirewallEvents_FWStatusChangeCBEventHandler FWStatusChangeCB;
+
+        [method: System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _ISBFirewallEvents_FWPublishingCBEventHandler FWPublishingCB;
+
+        [method: System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _ISBFirewallEvents_FWReportingCBEventHandler FWReportingCB;
+
+        [method: System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _ISBFirewallEvents_FWNetworkStatsCBEventHandler FWNetworkStatsCB;
+
+        [method: System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _ISBFirewallEvents_FWIDSStatsCBEventHandler FWIDSStatsCB;
+
+        [method: System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _ISBFirewallEvents_FWFilterStatsCBEventHandler FWFilterStatsCB;
+
+        [method: System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _ISBFirewallEvents_FWConnectionsCBEventHandler FWConnectionsCB;
     }
 }

@@ -3,94 +3,6 @@ namespace NorveLin {
     
     
     /// <summary>
-    /// Dispatch interface for SBLanGuard Class
-    /// </summary>
-    [System.Runtime.InteropServices.GuidAttribute("1DF8E452-4E74-4982-8D5C-C7DF70AA9831")]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
-    public interface ISBLanGuard {
-        
-        /// <summary>
-        /// Get the LanGuard agent configuration information.
-        /// </summary>
-        void GetConfig([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] out string ConfigXml);
-        
-        /// <summary>
-        /// Update the LanGuard agent with the specified configuration information.
-        /// </summary>
-        void SetConfig([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string ConfigXml);
-        
-        /// <summary>
-        /// Query the LanGuard agent product version.
-        /// </summary>
-        void GetLanGuardVersion([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] out string version, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] out string build);
-        
-        /// <summary>
-        /// Query the LanGuard agent for the last scan results, or pending re-boot results, XML file path.
-        /// </summary>
-        void GetLastScanResultsPath([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] out string LastScanResultsPath);
-        
-        /// <summary>
-        /// Update the LanGuard agent with all available vulnerability signature definitions from SecureServices.
-        /// </summary>
-        void UpdateAgent();
-        
-        /// <summary>
-        /// Launch a LanGuard scan on the system with the specific profile values.
-        /// </summary>
-        void LaunchScan([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string profile);
-        
-        /// <summary>
-        /// Launch a LanGuard scan on the system with the specific profile values after a remediation has occurred.
-        /// </summary>
-        void LaunchScanPostRemediation([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string profile);
-        
-        /// <summary>
-        /// Install and/or remediate the specified vulnerability patches on the system.
-        /// </summary>
-        void RemediatePatches([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string patchesToDeploy);
-        
-        /// <summary>
-        /// Remediate the last scan results in the file path specified.
-        /// </summary>
-        void RemediateScanResults([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string pathToScanResults);
-        
-        /// <summary>
-        /// Stop all LanGuard scans that are currently underway on the system.
-        /// </summary>
-        void StopAllScans();
-        
-        /// <summary>
-        /// Stop all remediation operations that are currently underway on the system.
-        /// </summary>
-        void StopAllRemediationOperations();
-        
-        /// <summary>
-        /// Retrieve the current LanGuard component state and reboot needed flag.
-        /// </summary>
-        void GetScanState(out SBLanGuard_StateEnum ScanState, out sbyte RebootRequired);
-        
-        /// <summary>
-        /// Query the total qty of currently applicable Microsoft updates, including reboot.
-        /// </summary>
-        void GetUpdateCounts(out uint UpdateCount, out uint HiddenUpdateCount, out uint CriticalUpdateCount, out uint TotalUpdateCount, out uint RebootUpdateCount);
-        
-        /// <summary>
-        /// Retrieve the version of the vulnerability DLL used & last date & signature database folder
-        /// </summary>
-        void GetLanGuardDefinitionsVersion([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] out string version, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] out string date, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] out string data_dir);
-        
-        /// <summary>
-        /// Retrieve the Microsoft update configuration on the system.
-        /// </summary>
-        void GetWindowsUpdateSettings(out sbyte Enabled, [System.Runtime.InteropServices.ComAliasName("NorveLin.AutomaticUpdatesNotificationLevel")] out AutomaticUpdatesNotificationLevel NotificationLevel, out sbyte ReadOnly, out sbyte Required, [System.Runtime.InteropServices.ComAliasName("NorveLin.AutomaticUpdatesScheduledInstallationDay")] out AutomaticUpdatesScheduledInstallationDay InstallDay, out int InstallTime);
-        
-        /// <summary>
-        /// Set the Microsoft update configuration on the system.
-        /// </summary>
-        void SetWindowsUpdateSettings([System.Runtime.InteropServices.In()] sbyte enable, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.ComAliasName("NorveLin.AutomaticUpdatesNotificationLevel")] AutomaticUpdatesNotificationLevel NotificationLevel, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.ComAliasName("NorveLin.AutomaticUpdatesScheduledInstallationDay")] AutomaticUpdatesScheduledInstallationDay InstallDay, [System.Runtime.InteropServices.In()] int InstallTime);
-    }
-    
-    /// <summary>
     /// The state of LanGuard scanning/remediation.
     /// </summary>
     public enum SBLanGuard_StateEnum {
@@ -240,6 +152,12 @@ namespace NorveLin {
         /// </summary>
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void SetWindowsUpdateSettings([System.Runtime.InteropServices.In()] sbyte enable, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.ComAliasName("NorveLin.AutomaticUpdatesNotificationLevel")] AutomaticUpdatesNotificationLevel NotificationLevel, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.ComAliasName("NorveLin.AutomaticUpdatesScheduledInstallationDay")] AutomaticUpdatesScheduledInstallationDay InstallDay, [System.Runtime.InteropServices.In()] int InstallTime);
+
+        [method: System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _ISBLanGuardEvents_NewLanGuardStateEventHandler NewLanGuardState;
+
+        [method: System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _ISBLanGuardEvents_LanGuardConfigChangeCBEventHandler LanGuardConfigChangeCB;
     }
 
     /// <summary>
@@ -255,6 +173,12 @@ namespace NorveLin {
         /// </summary>
         [System.Runtime.InteropServices.DispIdAttribute(1)]
         void NewLanGuardState(SBLanGuard_StateEnum ScanState, sbyte RebootRequired);
+        
+        /// <summary>
+        /// The configuration of the LanGuard agent has changed.
+        /// </summary>
+        [System.Runtime.InteropServices.DispIdAttribute(2)]
+        void LanGuardConfigChangeCB();
     }
 
     /// <summary>
@@ -262,7 +186,7 @@ namespace NorveLin {
     /// </summary>
     [System.Runtime.InteropServices.GuidAttribute("21091116-6E9E-4A81-96BC-3DC481C6E295")]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
-    public interface SBLanGuard {
+    public interface SBLanGuard : _ISBLanGuardEvents_Event {
         
         /// <summary>
         /// Get the LanGuard agent configuration information.
@@ -380,50 +304,26 @@ namespace NorveLin {
     }
     
     /// <summary>
-    /// Notification level values for Automatic Updates.
+    /// Handler for the NewLanGuardState callback of _ISBLanGuardEvents.
     /// </summary>
-    public enum AutomaticUpdatesNotificationLevel {
-        
-        /// <summary>
-        /// Zero is Unknown, which gives a default-initialized setting a value that does not stand
-        /// for a real policy.
-        /// </summary>
-        AutomaticUpdatesNotificationLevel_Unknown = 0,
-        
-        AutomaticUpdatesNotificationLevel_ClientAdminNotifications = 1,
-        
-        AutomaticUpdatesNotificationLevel_ClientDownloadClientScheduledInstall = 2,
-        
-        AutomaticUpdatesNotificationLevel_ClientAutoInstallServerScheduledInstall = 3,
-        
-        AutomaticUpdatesNotificationLevel_ClientAutoInstallServerChooseDateTime = 4,
-        
-        AutomaticUpdatesNotificationLevel_ElevatedClientDisabledClient = 5,
-    }
-    
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public delegate void _ISBLanGuardEvents_NewLanGuardStateEventHandler(SBLanGuard_StateEnum ScanState, sbyte RebootRequired);
+
     /// <summary>
-    /// Scheduled installation day values for Automatic Updates.
+    /// Handler for the LanGuardConfigChangeCB callback of _ISBLanGuardEvents.
     /// </summary>
-    public enum AutomaticUpdatesScheduledInstallationDay {
-        
-        /// <summary>
-        /// Zero means every day, and the days then run 1 for Sunday to 7 for Saturday, which
-        /// differs from System.DayOfWeek where Sunday is 0; convert explicitly.
-        /// </summary>
-        AutomaticUpdatesScheduledInstallationDay_Every_Day = 0,
-        
-        AutomaticUpdatesScheduledInstallationDay_Sunday = 1,
-        
-        AutomaticUpdatesScheduledInstallationDay_Monday = 2,
-        
-        AutomaticUpdatesScheduledInstallationDay_Tuesday = 3,
-        
-        AutomaticUpdatesScheduledInstallationDay_Wednesday = 4,
-        
-        AutomaticUpdatesScheduledInstallationDay_Thursday = 5,
-        
-        AutomaticUpdatesScheduledInstallationDay_Friday = 6,
-        
-        AutomaticUpdatesScheduledInstallationDay_Saturday = 7,
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public delegate void _ISBLanGuardEvents_LanGuardConfigChangeCBEventHandler();
+
+    /// <summary>
+    /// The callbacks of _ISBLanGuardEvents as .NET events; adding a handler connects it to the component.
+    /// </summary>
+    [System.Runtime.InteropServices.GuidAttribute("8D53CAA5-F1E0-4EE1-A973-0327AAD7E211")]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
+    public interface _ISBLanGuardEvents_Event {
+
+        event _ISBLanGuardEvents_NewLanGuardStateEventHandler NewLanGuardState;
+
+        event _ISBLanGuardEvents_LanGuardConfigChangeCBEventHandler LanGuardConfigChangeCB;
     }
 }

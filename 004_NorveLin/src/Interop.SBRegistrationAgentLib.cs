@@ -44,6 +44,12 @@ namespace NorveLin {
         /// </summary>
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void GetNagFrequency(out int Days);
+
+        [method: System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _ISBRegistrationEvents_ConfigChangeCBEventHandler ConfigChangeCB;
+
+        [method: System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _ISBRegistrationEvents_RegistrationCodeStatusChangeCBEventHandler RegistrationCodeStatusChangeCB;
     }
     
     /// <summary>
@@ -104,5 +110,106 @@ namespace NorveLin {
         SBRegistration_StatusEvaluationExpired = 101,
         
         SBRegistration_StatusUnIntialized = 999,
+    }
+    
+    /// <summary>
+    /// Dispatch interface for SBRegistration Class
+    /// </summary>
+    [System.Runtime.InteropServices.GuidAttribute("595DD8D0-FF21-4EFE-AD03-4CE4DDC92D39")]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
+    public interface ISBRegistration {
+
+        /// <summary>
+        /// Get the registration configuration.
+        /// </summary>
+        void GetConfig([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] out string ConfigXml);
+
+        /// <summary>
+        /// Set the registration configuration.
+        /// </summary>
+        void SetConfig([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string ConfigXml);
+
+        /// <summary>
+        /// Query the status of the registration code.
+        /// </summary>
+        void GetRegistrationCodeStatus(out SBRegistration_StatusEnum Code);
+
+        /// <summary>
+        /// Check the registration code with the licence server; the result comes through RegistrationCodeStatusChangeCB.
+        /// </summary>
+        void CheckRegistrationCodeStatus();
+
+        /// <summary>
+        /// Register the product with the registration code given.
+        /// </summary>
+        void RegisterProduct([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string RegistrationCode);
+
+        /// <summary>
+        /// Unregister the product.
+        /// </summary>
+        void UnregisterProduct();
+
+        /// <summary>
+        /// Ask whether the action is allowed in the current registration state.
+        /// </summary>
+        void IsActionAllowed([System.Runtime.InteropServices.In()] SBRegistration_ActionEnum Action);
+
+        /// <summary>
+        /// Query how often, in days, the user is reminded to register.
+        /// </summary>
+        void GetNagFrequency(out int Days);
+    }
+
+    /// <summary>
+    /// The event types provided by the Registration component.
+    /// </summary>
+    [System.Runtime.InteropServices.GuidAttribute("82A04770-AE69-4D4B-92FA-DAFDBBCD95F9")]
+    [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
+    public interface _ISBRegistrationEvents {
+
+        /// <summary>
+        /// The registration configuration has changed.
+        /// </summary>
+        [System.Runtime.InteropServices.DispIdAttribute(1)]
+        void ConfigChangeCB();
+
+        /// <summary>
+        /// Receive the status of the registration code.
+        /// </summary>
+        [System.Runtime.InteropServices.DispIdAttribute(2)]
+        void RegistrationCodeStatusChangeCB([System.Runtime.InteropServices.In()] SBRegistration_StatusEnum Code);
+    }
+
+    /// <summary>
+    /// Handler for the ConfigChangeCB callback of _ISBRegistrationEvents.
+    /// </summary>
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public delegate void _ISBRegistrationEvents_ConfigChangeCBEventHandler();
+
+    /// <summary>
+    /// Handler for the RegistrationCodeStatusChangeCB callback of _ISBRegistrationEvents.
+    /// </summary>
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public delegate void _ISBRegistrationEvents_RegistrationCodeStatusChangeCBEventHandler([System.Runtime.InteropServices.In()] SBRegistration_StatusEnum Code);
+
+    /// <summary>
+    /// The callbacks of _ISBRegistrationEvents as .NET events; adding a handler connects it to the component.
+    /// </summary>
+    [System.Runtime.InteropServices.GuidAttribute("5CCC020E-FBC9-4909-9073-F6A9FDC51D60")]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
+    public interface _ISBRegistrationEvents_Event {
+
+        event _ISBRegistrationEvents_ConfigChangeCBEventHandler ConfigChangeCB;
+
+        event _ISBRegistrationEvents_RegistrationCodeStatusChangeCBEventHandler RegistrationCodeStatusChangeCB;
+    }
+
+    /// <summary>
+    /// The class interface of SBRegistrationClass: ISBRegistration and its events.
+    /// </summary>
+    [System.Runtime.InteropServices.GuidAttribute("689F04E3-CEA3-49F3-865E-A85E74593DEB")]
+    [System.Runtime.InteropServices.CoClassAttribute(typeof(SBRegistrationClass))]
+    public interface SBRegistration : ISBRegistration, _ISBRegistrationEvents_Event {
     }
 }

@@ -31,6 +31,16 @@ namespace Services.Controllers.ActiveProtection
         [Obfuscation(Exclude = false)]
         private bool canRaiseConfigurationChangedEvent = true;
         [Obfuscation(Exclude = false)]
+        private NorveLin._ISBActiveProtectionEvents_APConfigChangeCBEventHandler apConfigChangeCBEventHandler;
+        [Obfuscation(Exclude = false)]
+        private NorveLin._ISBActiveProtectionEvents_APPublishingCBEventHandler apPublishingCBEventHandler;
+        [Obfuscation(Exclude = false)]
+        private NorveLin._ISBActiveProtectionEvents_APReportingCBEventHandler apReportingCBEventHandler;
+        [Obfuscation(Exclude = false)]
+        private NorveLin._ISBActiveProtectionEvents_APStateChangeCBEventHandler apStateChangeCBEventHandler;
+        [Obfuscation(Exclude = false)]
+        private NorveLin._ISBActiveProtectionEvents_APStatusChangeCBEventHandler apStatusChangeCBEventHandler;
+        [Obfuscation(Exclude = false)]
         private Timer activeProtectionSnoozeTimer = new Timer();
 
         #endregion
@@ -41,6 +51,12 @@ namespace Services.Controllers.ActiveProtection
         {
             log.Info("Active Protection Controller.");
 
+            this.apConfigChangeCBEventHandler = APConfigChangeCB;
+            this.apPublishingCBEventHandler = APPublishingCB;
+            this.apReportingCBEventHandler = APReportingCB;
+            this.apStateChangeCBEventHandler = APStateChangeCB;
+            this.apStatusChangeCBEventHandler = APStatusChangeCB;
+
             // When a timed snooze runs out, the timer is turned off before waking the engine so it
             // fires only once per snooze.
             activeProtectionSnoozeTimer.Elapsed += (o, e) =>
@@ -49,6 +65,79 @@ namespace Services.Controllers.ActiveProtection
 
                 this.WakeUp();
             };
+        }
+        #endregion
+
+        #region Events
+
+        public event EventHandler ConfigurationChanged
+        {
+            add
+            {
+                this.ControllerInstance.APConfigChangeCB += this.apConfigChangeCBEventHandler;
+                this.configurationChanged += value;
+            }
+            remove
+            {
+                this.ControllerInstance.APConfigChangeCB -= this.apConfigChangeCBEventHandler;
+                this.configurationChanged -= value;
+            }
+        }
+
+        public event EventHandler<PublishingEventArgs> Publishing
+        {
+            add
+            {
+                this.ControllerInstance.APPublishingCB += this.apPublishingCBEventHandler;
+                this.publishing += value;
+            }
+            remove
+            {
+                this.ControllerInstance.APPublishingCB -= this.apPublishingCBEventHandler;
+                this.publishing -= value;
+            }
+        }
+
+        public event EventHandler<ReportingEventArgs> Reporting
+        {
+            add
+            {
+                this.ControllerInstance.APReportingCB += this.apReportingCBEventHandler;
+                this.reporting += value;
+            }
+            remove
+            {
+                this.ControllerInstance.APReportingCB -= this.apReportingCBEventHandler;
+                this.reporting -= value;
+            }
+        }
+
+        public event EventHandler<StateChangedEventArgs> StateChanged
+        {
+            add
+            {
+                this.ControllerInstance.APStateChangeCB += this.apStateChangeCBEventHandler;
+                this.stateChanged += value;
+            }
+            remove
+            {
+                this.ControllerInstance.APStateChangeCB -= this.apStateChangeCBEventHandler;
+                this.stateChanged -= value;
+            }
+        }
+
+        public event EventHandler<StatusChangedEventArgs> StatusChanged
+        {
+            add
+            {
+                this.ControllerInstance.APStatusChangeCB += this.apStatusChangeCBEventHandler;
+                this.statusChanged += value;
+            }
+            remove
+            {
+                this.ControllerInstance.APStatusChangeCB -= this.apStatusChangeCBEventHandler;
+                this.statusChanged -= value;
+            }
         }
         #endregion
 
@@ -98,7 +187,7 @@ namespace Services.Controllers.ActiveProtection
                 NorveLin.SBActiveProtection_StatusEnum status;
                 this.ControllerInstance.GetAPState(out state, out status);
 
-                return new DataModel.Controllers.ActiveProtection.ActiveProtectionState(state, status);
+                return new DataModel.Controllers.ActiveProtection.ActiveProtectionState((DataModel.Controllers.ActiveProtection.State)state, (DataModel.Controllers.ActiveProtection.Status)status);
             }
         }
 
@@ -133,13 +222,13 @@ namespace Services.Controllers.ActiveProtection
         [Obfuscation(Exclude = false)]
         private void APStateChangeCB(NorveLin.SBActiveProtection_StateEnum apState)
         {
-            stateChanged(this, new StateChangedEventArgs(apState));
+            stateChanged(this, new StateChangedEventArgs((DataModel.Controllers.ActiveProtection.State)apState));
         }
 
         [Obfuscation(Exclude = false)]
         private void APStatusChangeCB(NorveLin.SBActiveProtection_StatusEnum apStatus)
         {
-            statusChanged(this, new StatusChangedEventArgs(apStatus));
+            statusChanged(this, new StatusChangedEventArgs((DataModel.Controllers.ActiveProtection.Status)apStatus));
         }
         #endregion
 
@@ -171,9 +260,9 @@ namespace Services.Controllers.ActiveProtection
         public DataModel.Controllers.ActiveProtection.ActionResult PromptAnswer(string msgId, DataModel.Controllers.ActiveProtection.PromptAnswer answer, string userName)
         {
             NorveLin.SBActiveProtection_ActionResultEnum result;
-            this.ControllerInstance.APPromptAnswer(msgId, answer, userName, out result);
+            this.ControllerInstance.APPromptAnswer(msgId, (NorveLin.SBActiveProtection_PromptAnswerEnum)answer, userName, out result);
 
-            return result;
+            return (DataModel.Controllers.ActiveProtection.ActionResult)result;
         }
 
         public void SimulatePublishingEvent(string eventXml)

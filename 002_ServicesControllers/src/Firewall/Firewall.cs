@@ -36,6 +36,22 @@ namespace Services.Controllers.Firewall
         private EventHandler<Interfaces.Firewall.StatusEventArgs> statusChanged;
         [Obfuscation(Exclude = false)]
         private bool canRaiseConfigurationChangedEvent = true;
+        [Obfuscation(Exclude = false)]
+        private NorveLin._ISBFirewallEvents_FWConnectionsCBEventHandler fwConnectionsCBEventHandler;
+        [Obfuscation(Exclude = false)]
+        private NorveLin._ISBFirewallEvents_FWConfigChangeCBEventHandler fwConfigChangeCBEventHandler;
+        [Obfuscation(Exclude = false)]
+        private NorveLin._ISBFirewallEvents_FWFilterStatsCBEventHandler fwFilterStatsCBEventHandler;
+        [Obfuscation(Exclude = false)]
+        private NorveLin._ISBFirewallEvents_FWIDSStatsCBEventHandler fwIDSStatsCBEventHandler;
+        [Obfuscation(Exclude = false)]
+        private NorveLin._ISBFirewallEvents_FWNetworkStatsCBEventHandler fwNetworkStatsCBEventHandler;
+        [Obfuscation(Exclude = false)]
+        private NorveLin._ISBFirewallEvents_FWPublishingCBEventHandler fwPublishingCBEventHandler;
+        [Obfuscation(Exclude = false)]
+        private NorveLin._ISBFirewallEvents_FWReportingCBEventHandler fwReportingCBEventHandler;
+        [Obfuscation(Exclude = false)]
+        private NorveLin._ISBFirewallEvents_FWStatusChangeCBEventHandler fwStatusChangeCBEventHandler;
         #endregion
 
         #region Constructors
@@ -43,6 +59,130 @@ namespace Services.Controllers.Firewall
         private Firewall() : base()
         {
             log.Info("Firewall Controller.");
+
+            this.fwConnectionsCBEventHandler = FWConnectionsCB;
+            this.fwConfigChangeCBEventHandler = FWConfigChangeCB;
+            this.fwFilterStatsCBEventHandler = FWFilterStatsCB;
+            this.fwIDSStatsCBEventHandler = FWIDSStatsCB;
+            this.fwNetworkStatsCBEventHandler = FWNetworkStatsCB;
+            this.fwPublishingCBEventHandler = FWPublishingCB;
+            this.fwReportingCBEventHandler = FWReportingCB;
+            this.fwStatusChangeCBEventHandler = FWStatusChangeCB;
+        }
+        #endregion
+
+        #region Events
+
+        public event EventHandler<Interfaces.Firewall.ConnectionEventArgs> Connected
+        {
+            add
+            {
+                this.ControllerInstance.FWConnectionsCB += this.fwConnectionsCBEventHandler;
+                this.connected += value;
+            }
+            remove
+            {
+                this.ControllerInstance.FWConnectionsCB -= this.fwConnectionsCBEventHandler;
+                this.connected -= value;
+            }
+        }
+
+        public event EventHandler ConfigurationChanged
+        {
+            add
+            {
+                this.ControllerInstance.FWConfigChangeCB += this.fwConfigChangeCBEventHandler;
+                this.configurationChanged += value;
+            }
+            remove
+            {
+                this.ControllerInstance.FWConfigChangeCB -= this.fwConfigChangeCBEventHandler;
+                this.configurationChanged -= value;
+            }
+        }
+
+        public event EventHandler<Interfaces.Firewall.FilterStatisticsEventArgs> FilterStatisticsChanged
+        {
+            add
+            {
+                this.ControllerInstance.FWFilterStatsCB += this.fwFilterStatsCBEventHandler;
+                this.filterStatisticsChanged += value;
+            }
+            remove
+            {
+                this.ControllerInstance.FWFilterStatsCB -= this.fwFilterStatsCBEventHandler;
+                this.filterStatisticsChanged -= value;
+            }
+        }
+
+        public event EventHandler<Interfaces.Firewall.IdsStatisticsEventArgs> IdsStatisticsChanged
+        {
+            add
+            {
+                this.ControllerInstance.FWIDSStatsCB += this.fwIDSStatsCBEventHandler;
+                this.idsStatisticsChanged += value;
+            }
+            remove
+            {
+                this.ControllerInstance.FWIDSStatsCB -= this.fwIDSStatsCBEventHandler;
+                this.idsStatisticsChanged -= value;
+            }
+        }
+
+        public event EventHandler<Interfaces.Firewall.NetworkStatisticsEventArgs> NetworkStatisticsChanged
+        {
+            add
+            {
+                this.ControllerInstance.FWNetworkStatsCB += this.fwNetworkStatsCBEventHandler;
+                this.networkStatisticsChanged += value;
+            }
+            remove
+            {
+                this.ControllerInstance.FWNetworkStatsCB -= this.fwNetworkStatsCBEventHandler;
+                this.networkStatisticsChanged -= value;
+            }
+        }
+
+        public event EventHandler<Interfaces.Firewall.PublishingEventArgs> Publishing
+        {
+            add
+            {
+                this.ControllerInstance.FWPublishingCB += this.fwPublishingCBEventHandler;
+                this.publishing += value;
+            }
+            remove
+            {
+                this.ControllerInstance.FWPublishingCB -= this.fwPublishingCBEventHandler;
+                this.publishing -= value;
+            }
+        }
+
+        public event EventHandler<Interfaces.Firewall.ReportingEventArgs> Reporting
+        {
+            add
+            {
+                this.ControllerInstance.FWReportingCB += this.fwReportingCBEventHandler;
+                this.reporting += value;
+            }
+            remove
+            {
+                this.ControllerInstance.FWReportingCB -= this.fwReportingCBEventHandler;
+                this.reporting -= value;
+            }
+        }
+
+        public event EventHandler<Interfaces.Firewall.StatusEventArgs> StatusChanged
+        {
+            add
+            {
+                this.ControllerInstance.FWStatusChangeCB += this.fwStatusChangeCBEventHandler;
+                this.statusChanged += value;
+            }
+            remove
+            {
+                this.ControllerInstance.FWStatusChangeCB -= this.fwStatusChangeCBEventHandler;
+                this.statusChanged -= value;
+            }
         }
         #endregion
 
@@ -83,7 +223,7 @@ namespace Services.Controllers.Firewall
 
                 this.ControllerInstance.GetFWStatus(out status);
 
-                return status;
+                return (Status)status;
             }
         }
 
@@ -115,7 +255,7 @@ namespace Services.Controllers.Firewall
 
                 this.ControllerInstance.GetFWIDSStatus(out status);
 
-                return status;
+                return (IdsStatus)status;
             }
         }
 
@@ -173,7 +313,7 @@ namespace Services.Controllers.Firewall
 
         public void EventRequest(string eventXml, EventRequest request)
         {
-            this.ControllerInstance.FWEventRequest(eventXml, request);
+            this.ControllerInstance.FWEventRequest(eventXml, (NorveLin.SBFirewall_EventRequestEnum)request);
         }
 
         public void LoadIdsRules()
@@ -192,7 +332,7 @@ namespace Services.Controllers.Firewall
 
             // Returns the ruleset the engine produces after resetting from configXml to the given
             // default state.
-            this.ControllerInstance.FWResetRules(configXml, state, out ruleset);
+            this.ControllerInstance.FWResetRules(configXml, (NorveLin.SBFirewall_DefaultStateEnum)state, out ruleset);
 
             return ruleset;
         }
@@ -206,7 +346,7 @@ namespace Services.Controllers.Firewall
         {
             // The flag is passed as a signed byte: 1 also deletes user-defined rules, 0 keeps
             // them.
-            this.ControllerInstance.FWResetToDefaults(state, (sbyte)(deleteUserDefinedRules ? 1 : 0));
+            this.ControllerInstance.FWResetToDefaults((NorveLin.SBFirewall_DefaultStateEnum)state, (sbyte)(deleteUserDefinedRules ? 1 : 0));
         }
 
         public void ResetToPolicyDefaults()
@@ -289,7 +429,7 @@ namespace Services.Controllers.Firewall
         [Obfuscation(Exclude = false)]
         private void FWStatusChangeCB(NorveLin.SBFirewall_StatusEnum status)
         {
-            this.statusChanged(this, new Interfaces.Firewall.StatusEventArgs(status));
+            this.statusChanged(this, new Interfaces.Firewall.StatusEventArgs((Status)status));
         }
         #endregion
 

@@ -20,6 +20,10 @@ namespace Services.Controllers.LanGuard
         private EventHandler configurationChanged;
         [Obfuscation(Exclude = false)]
         private EventHandler<StateEventArgs> stateChanged;
+        [Obfuscation(Exclude = false)]
+        private _ISBLanGuardEvents_LanGuardConfigChangeCBEventHandler lanGuardConfigChangeCBEventHandler;
+        [Obfuscation(Exclude = false)]
+        private _ISBLanGuardEvents_NewLanGuardStateEventHandler lanGuardStateChangeCBEventHandler;
 
         /// <summary>
         /// Cleared by the setter so the change notification the service sends back for our own
@@ -32,6 +36,9 @@ namespace Services.Controllers.LanGuard
             : base()
         {
             log.Info("LanGuard Controller.");
+
+            this.lanGuardConfigChangeCBEventHandler = LanGuardConfigChangeCB;
+            this.lanGuardStateChangeCBEventHandler = LanGuardStateChangeCB;
         }
 
         #region Properties
@@ -93,7 +100,7 @@ namespace Services.Controllers.LanGuard
                 SBLanGuard_StateEnum scannerState;
                 sbyte rebootRequired;
                 ControllerInstance.GetScanState(out scannerState, out rebootRequired);
-                return new ScanState(scannerState, rebootRequired);
+                return new ScanState((State)scannerState, rebootRequired);
             }
         }
 
@@ -127,22 +134,53 @@ namespace Services.Controllers.LanGuard
             get
             {
                 sbyte isEnabled;
-                AutomaticUpdatesNotificationLevel notificationLevel;
+                NorveLin.AutomaticUpdatesNotificationLevel notificationLevel;
                 sbyte installDay;
                 sbyte installTime;
-                AutomaticUpdatesScheduledInstallationDay installDayOfWeek;
+                NorveLin.AutomaticUpdatesScheduledInstallationDay installDayOfWeek;
                 int noAutoRestart;
                 ControllerInstance.GetWindowsUpdateSettings(out isEnabled, out notificationLevel, out installDay, out installTime, out installDayOfWeek, out noAutoRestart);
-                return new WindowsUpdateSettings(isEnabled, notificationLevel, installDay, installTime, installDayOfWeek, noAutoRestart);
+                return new WindowsUpdateSettings(isEnabled, (DataModel.Controllers.LanGuard.AutomaticUpdatesNotificationLevel)notificationLevel, installDay, installTime, (DataModel.Controllers.LanGuard.AutomaticUpdatesScheduledInstallationDay)installDayOfWeek, noAutoRestart);
             }
             set
             {
                 // Only enabled, notification level, install day and install time are sent; the
                 // day-of-week and no-auto-restart values read by the getter are not written back.
-                ControllerInstance.SetWindowsUpdateSettings((sbyte)(value.IsEnabled ? 1 : 0), value.NotificationLevel, value.InstallDay, value.InstallTime);
+                ControllerInstance.SetWindowsUpdateSettings((sbyte)(value.IsEnabled ? 1 : 0), (NorveLin.AutomaticUpdatesNotificationLevel)value.NotificationLevel, (NorveLin.AutomaticUpdatesScheduledInstallationDay)value.InstallDay, value.InstallTime);
             }
         }
 
+        #endregion
+
+        #region Events
+
+        public event EventHandler ConfigurationChanged
+        {
+            add
+            {
+                ControllerInstance.LanGuardConfigChangeCB += lanGuardConfigChangeCBEventHandler;
+                configurationChanged += value;
+            }
+            remove
+            {
+                ControllerInstance.LanGuardConfigChangeCB -= lanGuardConfigChangeCBEventHandler;
+                configurationChanged -= value;
+            }
+        }
+
+        public event EventHandler<StateEventArgs> StateChanged
+        {
+            add
+            {
+                ControllerInstance.NewLanGuardState += lanGuardStateChangeCBEventHandler;
+                stateChanged += value;
+            }
+            remove
+            {
+                ControllerInstance.NewLanGuardState -= lanGuardStateChangeCBEventHandler;
+                stateChanged -= value;
+            }
+        }
         #endregion
 
         #region Methods
@@ -206,7 +244,7 @@ namespace Services.Controllers.LanGuard
         private void LanGuardStateChangeCB(SBLanGuard_StateEnum scannerState, sbyte rebootRequired)
         {
             // Raised without a null check, so it throws if nothing has subscribed.
-            stateChanged(this, new StateEventArgs(scannerState, rebootRequired));
+            stateChanged(this, new StateEventArgs((State)scannerState, rebootRequired));
         }
 
         [Obfuscation(Exclude = false)]

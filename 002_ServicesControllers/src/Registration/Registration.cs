@@ -18,6 +18,10 @@ namespace Services.Controllers.Registration
         private EventHandler configurationChanged;
         [Obfuscation(Exclude = false)]
         private EventHandler<RegistrationCodeStatusEventArgs> registrationCodeStatusChanged;
+        [Obfuscation(Exclude = false)]
+        private _ISBRegistrationEvents_ConfigChangeCBEventHandler configChangeCBEventHandler;
+        [Obfuscation(Exclude = false)]
+        private _ISBRegistrationEvents_RegistrationCodeStatusChangeCBEventHandler registrationCodeStatusChangeCBEventHandler;
 
         /// <summary>
         /// Cleared by the setter so the notification the service sends back for our own SetConfig
@@ -30,6 +34,9 @@ namespace Services.Controllers.Registration
             : base()
         {
             log.Info("Registration Controller.");
+
+            this.configChangeCBEventHandler = ConfigChangeCB;
+            this.registrationCodeStatusChangeCBEventHandler = RegistrationCodeStatusChangeCB;
         }
 
         #region Properties
@@ -85,6 +92,37 @@ namespace Services.Controllers.Registration
 
         #endregion
 
+        #region Events
+
+        public event EventHandler ConfigurationChanged
+        {
+            add
+            {
+                ControllerInstance.ConfigChangeCB += configChangeCBEventHandler;
+                configurationChanged += value;
+            }
+            remove
+            {
+                ControllerInstance.ConfigChangeCB -= configChangeCBEventHandler;
+                configurationChanged -= value;
+            }
+        }
+
+        public event EventHandler<RegistrationCodeStatusEventArgs> RegistrationCodeStatusChanged
+        {
+            add
+            {
+                ControllerInstance.RegistrationCodeStatusChangeCB += registrationCodeStatusChangeCBEventHandler;
+                registrationCodeStatusChanged += value;
+            }
+            remove
+            {
+                ControllerInstance.RegistrationCodeStatusChangeCB -= registrationCodeStatusChangeCBEventHandler;
+                registrationCodeStatusChanged -= value;
+            }
+        }
+        #endregion
+
         #region Methods
 
         public void CheckRegistrationCodeStatus()
@@ -95,7 +133,7 @@ namespace Services.Controllers.Registration
         public void IsActionAllowed(DataModel.Controllers.Registration.Action action)
         {
             // The service's answer is not returned to the caller.
-            ControllerInstance.IsActionAllowed(action);
+            ControllerInstance.IsActionAllowed((SBRegistration_ActionEnum)action);
         }
 
         public void RegisterProduct(string registrationCode)
@@ -130,7 +168,7 @@ namespace Services.Controllers.Registration
         private void RegistrationCodeStatusChangeCB(SBRegistration_StatusEnum registrationCodeStatus)
         {
             // Raised without a null check, so it throws if nothing has subscribed.
-            registrationCodeStatusChanged(this, new RegistrationCodeStatusEventArgs(registrationCodeStatus));
+            registrationCodeStatusChanged(this, new RegistrationCodeStatusEventArgs((DataModel.Controllers.Registration.Status)registrationCodeStatus));
         }
 
         [Obfuscation(Exclude = false)]

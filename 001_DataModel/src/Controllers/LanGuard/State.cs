@@ -4,18 +4,18 @@ namespace DataModel.Controllers.LanGuard {
   /// </summary>
     public enum State {
     /// <summary>
-    /// The values are not in declaration order: ScanComplete is 4, ScanFailed is 6 and
+    /// The values are not in declaration order: ScanFailed is 2, ScanComplete is 4 and
     /// UpdateStarted is 5.
     /// </summary>
     Idle = 0,
     ScanStarted,
     ScanCancelled = 3,    // this idle state can be reached this way or from any
     ScanComplete,     // error state
-    ScanFailed = 6,
+    ScanFailed = 2,
     
     UpdateStarted = 5,
     /// <summary>
-    /// The implicit value is 6, the same as ScanFailed.
+    /// The implicit value is 6.
     /// </summary>
     UpdateFailed,
       UpdateComplete = 7,

@@ -30,6 +30,16 @@ namespace Services.Controllers.Firewall.Hips
         private EventHandler statisticsChanged;
         [Obfuscation(Exclude = false)]
         private bool canRaiseConfigurationChangedEvent = true;
+        [Obfuscation(Exclude = false)]
+        private NorveLin._ISBHIPSEvents_HIPSConfigChangeCBEventHandler hipsConfigChangeCBEventHandler;
+        [Obfuscation(Exclude = false)]
+        private NorveLin._ISBHIPSEvents_HIPSPublishingCBEventHandler hipsPublishingCBEventHandler;
+        [Obfuscation(Exclude = false)]
+        private NorveLin._ISBHIPSEvents_HIPSReportingCBEventHandler hipsReportingCBEventHandler;
+        [Obfuscation(Exclude = false)]
+        private NorveLin._ISBHIPSEvents_HIPSStateChangeCBEventHandler hipsStateChangeCBEventHandler;
+        [Obfuscation(Exclude = false)]
+        private NorveLin._ISBHIPSEvents_HIPSStatsChangeCBEventHandler hipsStatsChangeCBEventHandler;
         #endregion
 
         #region Constructors
@@ -37,6 +47,85 @@ namespace Services.Controllers.Firewall.Hips
         private Hips() : base()
         {
             log.Info("HIPS Controller.");
+
+            this.hipsConfigChangeCBEventHandler = HIPSConfigChangeCB;
+            this.hipsPublishingCBEventHandler = HIPSPublishingCB;
+            this.hipsReportingCBEventHandler = HIPSReportingCB;
+            this.hipsStateChangeCBEventHandler = HIPSStateChangeCB;
+            this.hipsStatsChangeCBEventHandler = HIPSStatsChangeCB;
+        }
+        #endregion
+
+        #region Events
+
+        public event EventHandler ConfigurationChanged
+        {
+            add
+            {
+                this.ControllerInstance.HIPSConfigChangeCB += this.hipsConfigChangeCBEventHandler;
+                this.configurationChanged += value;
+            }
+            remove
+            {
+                this.ControllerInstance.HIPSConfigChangeCB -= this.hipsConfigChangeCBEventHandler;
+                this.configurationChanged -= value;
+            }
+        }
+
+        public event EventHandler<Interfaces.Firewall.Hips.PublishingEventArgs> Publishing
+        {
+            add
+            {
+                this.ControllerInstance.HIPSPublishingCB += this.hipsPublishingCBEventHandler;
+                this.publishing += value;
+            }
+            remove
+            {
+                this.ControllerInstance.HIPSPublishingCB -= this.hipsPublishingCBEventHandler;
+                this.publishing -= value;
+            }
+        }
+
+        public event EventHandler<Interfaces.Firewall.Hips.ReportingEventArgs> Reporting
+        {
+            add
+            {
+                this.ControllerInstance.HIPSReportingCB += this.hipsReportingCBEventHandler;
+                this.reporting += value;
+            }
+            remove
+            {
+                this.ControllerInstance.HIPSReportingCB -= this.hipsReportingCBEventHandler;
+                this.reporting -= value;
+            }
+        }
+
+        public event EventHandler<Interfaces.Firewall.Hips.StateEventArgs> StateChanged
+        {
+            add
+            {
+                this.ControllerInstance.HIPSStateChangeCB += this.hipsStateChangeCBEventHandler;
+                this.stateChanged += value;
+            }
+            remove
+            {
+                this.ControllerInstance.HIPSStateChangeCB -= this.hipsStateChangeCBEventHandler;
+                this.stateChanged -= value;
+            }
+        }
+
+        public event EventHandler StatisticsChanged
+        {
+            add
+            {
+                this.ControllerInstance.HIPSStatsChangeCB += this.hipsStatsChangeCBEventHandler;
+                this.statisticsChanged += value;
+            }
+            remove
+            {
+                this.ControllerInstance.HIPSStatsChangeCB -= this.hipsStatsChangeCBEventHandler;
+                this.statisticsChanged -= value;
+            }
         }
         #endregion
 
@@ -75,7 +164,7 @@ namespace Services.Controllers.Firewall.Hips
                 NorveLin.SBHIPS_StateEnum state;
                 this.ControllerInstance.GetHIPSState(out state);
 
-                return state;
+                return (DataModel.Controllers.Firewall.Hips.State)state;
             }
         }
 
@@ -93,7 +182,7 @@ namespace Services.Controllers.Firewall.Hips
         {
             // True is sent as 1 so user-defined rules are deleted as well; false sends 0 and keeps
             // them.
-            this.ControllerInstance.HIPSResetToDefaults(state, (sbyte)(deleteUserDefinedRules ? 1 : 0));
+            this.ControllerInstance.HIPSResetToDefaults((NorveLin.SBFirewall_DefaultStateEnum)state, (sbyte)(deleteUserDefinedRules ? 1 : 0));
         }
 
         public void SimulatePublishingEvent(string eventXml)
@@ -130,7 +219,7 @@ namespace Services.Controllers.Firewall.Hips
         [Obfuscation(Exclude = false)]
         private void HIPSStateChangeCB(NorveLin.SBHIPS_StateEnum state)
         {
-            this.stateChanged(this, new Interfaces.Firewall.Hips.StateEventArgs(state));
+            this.stateChanged(this, new Interfaces.Firewall.Hips.StateEventArgs((DataModel.Controllers.Firewall.Hips.State)state));
         }
 
         [Obfuscation(Exclude = false)]
