@@ -24,7 +24,7 @@ public class LanGuardTests
     }
 
     [Fact]
-    public void StoppedScanReportsCancelledNotFailed()
+    public void StopAllScansCancelsARunningScan()
     {
         var done = new ManualResetEventSlim();
         State last = State.Idle;
