@@ -52,6 +52,49 @@ namespace NorveLin {
         /// </summary>
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void QueryQuarantineID([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.Out()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] ref string outQuarantineId);
+        
+        [method: System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _ISBQuarantineEvents_QuarantineStateChangeCBEventHandler QuarantineStateChangeCB;
+    }
+    
+    /// <summary>
+    /// The event types provided by the quarantine component.
+    /// </summary>
+    [System.Runtime.InteropServices.GuidAttribute("C55AF3B8-B9B5-4699-A5F4-B629B5060C79")]
+    [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
+    public interface _ISBQuarantineEvents {
+        
+        /// <summary>
+        /// A quarantined item has changed.
+        /// </summary>
+        [System.Runtime.InteropServices.DispIdAttribute(1)]
+        void QuarantineStateChangeCB([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string a, SBQuarantine_ActionEnum b, SBQuarantine_CleanerEnum c);
+    }
+    
+    /// <summary>
+    /// Events of the Quarantine coclass, one for each callback of _ISBQuarantineEvents.
+    /// </summary>
+    [System.Runtime.InteropServices.GuidAttribute("13EBAA1C-6BB3-4251-9B9C-E10B5BD0CB54")]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
+    public interface _ISBQuarantineEvents_Event {
+        
+        event _ISBQuarantineEvents_QuarantineStateChangeCBEventHandler QuarantineStateChangeCB;
+    }
+    
+    /// <summary>
+    /// Handler of the QuarantineStateChangeCB callback.
+    /// </summary>
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public delegate void _ISBQuarantineEvents_QuarantineStateChangeCBEventHandler([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string a, SBQuarantine_ActionEnum b, SBQuarantine_CleanerEnum c);
+    
+    /// <summary>
+    /// The class interface of the Quarantine coclass.
+    /// </summary>
+    [System.Runtime.InteropServices.GuidAttribute("1331FFD7-A45F-43E9-A0C4-DD08144E2A07")]
+    [System.Runtime.InteropServices.CoClassAttribute(typeof(SBQuarantineClass))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
+    public interface SBQuarantine : ISBQuarantine, _ISBQuarantineEvents_Event {
     }
     
     /// <summary>

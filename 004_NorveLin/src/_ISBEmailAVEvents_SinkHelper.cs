@@ -1,5 +1,4 @@
 using System.Runtime.InteropServices;
-using SBAMCOMLib;
 namespace NorveLin
 {
   /// <summary>
