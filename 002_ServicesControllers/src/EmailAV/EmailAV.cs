@@ -26,11 +26,20 @@ namespace Services.Controllers.EmailAV
         private EventHandler<StateChangedEventArgs> stateChanged;
         [Obfuscation(Exclude = false)]
         private bool canRaiseConfigurationChangedEvent = true;
+        [Obfuscation(Exclude = false)]
+        private NorveLin._ISBEmailAVEvents_EmailAVConfigChangeCBEventHandler emailAVConfigChangeCBEventHandler;
+        [Obfuscation(Exclude = false)]
+        private NorveLin._ISBEmailAVEvents_EmailAVNotifyCBEventHandler emailAVNotifyCBEventHandler;
+        [Obfuscation(Exclude = false)]
+        private NorveLin._ISBEmailAVEvents_EmailAVStateChangeCBEventHandler emailAVStateChangeCBEventHandler;
         #endregion
 
         #region Constructors
         private EmailAV() : base()
         {
+            emailAVConfigChangeCBEventHandler = EmailAVConfigChangeCB;
+            emailAVNotifyCBEventHandler = EmailAVNotifyCB;
+            emailAVStateChangeCBEventHandler = EmailAVStateChangeCB;
             log.Info("E-Mail AV Controller.");
         }
 
@@ -72,9 +81,8 @@ namespace Services.Controllers.EmailAV
                 NorveLin.SBEmailAV_BadUrlActionEnum action;
                 this.ControllerInstance.BadUrlAction(out action);
 
-                // The engine enum is returned straight as the data model type, which relies on a
-                // conversion between the two.
-                return action;
+                // The engine enum is converted to the data model type by value.
+                return (BadUrlAction)action;
             }
         }
 
@@ -170,7 +178,7 @@ namespace Services.Controllers.EmailAV
                 NorveLin.SBEmailAV_StateEnum state;
                 this.ControllerInstance.GetEmailAVState(out state);
 
-                return state;
+                return (State)state;
             }
         }
 
@@ -206,7 +214,7 @@ namespace Services.Controllers.EmailAV
             NorveLin.SBQuarantine_CleanerEnum cleanerType;
             this.ControllerInstance.QuarantineMessage(subject, extension, ref buffer, bufferSize, out undeliveredMessage, out cleanerType);
 
-            return new QuarantineMessageResult(undeliveredMessage, cleanerType);
+            return new QuarantineMessageResult(undeliveredMessage, (DataModel.Controllers.Quarantine.CleanerResult)cleanerType);
         }
 
         public ScanAttachmentResult ScanAttachmentBuffer(ref byte messageAttachment, uint originalBufferSize, string attachmentName, string dateTime, string subject)
@@ -220,7 +228,7 @@ namespace Services.Controllers.EmailAV
             this.ControllerInstance.ScanAttachmentBuffer(ref messageAttachment, originalBufferSize,
                                     attachmentName, dateTime, subject, out scanResult, out action, out undeliveredMessage);
 
-            return new ScanAttachmentResult(scanResult, action, undeliveredMessage);
+            return new ScanAttachmentResult(scanResult, (DataModel.Controllers.EmailAV.Action)action, undeliveredMessage);
         }
 
         public ScanBodyResult ScanBodyBuffer(TextType bodyType, string originalBody, string dateTime, string subject)
@@ -228,18 +236,60 @@ namespace Services.Controllers.EmailAV
             NorveLin.SBEmailAV_ActionEnum action;
             string undeliveredMessage;
 
-            this.ControllerInstance.ScanBodyBuffer(bodyType, originalBody,
+            this.ControllerInstance.ScanBodyBuffer((NorveLin.SBEmailAV_TextEnum)bodyType, originalBody,
                                                     dateTime, subject, out action, out undeliveredMessage);
 
-            return new ScanBodyResult(action, undeliveredMessage);
+            return new ScanBodyResult((DataModel.Controllers.EmailAV.Action)action, undeliveredMessage);
         }
 
         public string ScanForBadUrls(TextType type, string content)
         {
             string replacementText;
-            this.ControllerInstance.ScanTextForBadUrls(type, content, out replacementText);
+            this.ControllerInstance.ScanTextForBadUrls((NorveLin.SBEmailAV_TextEnum)type, content, out replacementText);
 
             return replacementText;
+        }
+
+        public event EventHandler ConfigurationChanged
+        {
+            add
+            {
+                this.ControllerInstance.EmailAVConfigChangeCB += emailAVConfigChangeCBEventHandler;
+                configurationChanged += value;
+            }
+            remove
+            {
+                this.ControllerInstance.EmailAVConfigChangeCB -= emailAVConfigChangeCBEventHandler;
+                configurationChanged -= value;
+            }
+        }
+
+        public event EventHandler<NotifyEventArgs> Notify
+        {
+            add
+            {
+                this.ControllerInstance.EmailAVNotifyCB += emailAVNotifyCBEventHandler;
+                notify += value;
+            }
+            remove
+            {
+                this.ControllerInstance.EmailAVNotifyCB -= emailAVNotifyCBEventHandler;
+                notify -= value;
+            }
+        }
+
+        public event EventHandler<StateChangedEventArgs> StateChanged
+        {
+            add
+            {
+                this.ControllerInstance.EmailAVStateChangeCB += emailAVStateChangeCBEventHandler;
+                stateChanged += value;
+            }
+            remove
+            {
+                this.ControllerInstance.EmailAVStateChangeCB -= emailAVStateChangeCBEventHandler;
+                stateChanged -= value;
+            }
         }
 
         #region Event Handling
@@ -266,7 +316,7 @@ namespace Services.Controllers.EmailAV
         [Obfuscation(Exclude = false)]
         private void EmailAVStateChangeCB(NorveLin.SBEmailAV_StateEnum state)
         {
-            stateChanged(this, new StateChangedEventArgs(state));
+            stateChanged(this, new StateChangedEventArgs((State)state));
         }
         #endregion
 

@@ -16,6 +16,8 @@ namespace Services.Controllers.Quarantine
     {
         [Obfuscation(Exclude = false)]
         private EventHandler<StateEventArgs> stateChanged;
+        [Obfuscation(Exclude = false)]
+        private _ISBQuarantineEvents_QuarantineStateChangeCBEventHandler quarantineStateChangeCBEventHandler;
 
         /// <summary>
         /// Captured once when the wrapper is created and sent with unquarantine requests so the
@@ -27,6 +29,7 @@ namespace Services.Controllers.Quarantine
         private Quarantine()
             : base()
         {
+            quarantineStateChangeCBEventHandler = QuarantineStateChangeCB;
             log.Info("Quarantine Controller.");
         }
 
@@ -41,6 +44,24 @@ namespace Services.Controllers.Quarantine
                 string quarantineID = String.Empty;
                 ControllerInstance.QueryQuarantineID(ref quarantineID);
                 return quarantineID;
+            }
+        }
+
+        #endregion
+
+        #region Events
+
+        public event EventHandler<StateEventArgs> StateChanged
+        {
+            add
+            {
+                ControllerInstance.QuarantineStateChangeCB += quarantineStateChangeCBEventHandler;
+                stateChanged += value;
+            }
+            remove
+            {
+                ControllerInstance.QuarantineStateChangeCB -= quarantineStateChangeCBEventHandler;
+                stateChanged -= value;
             }
         }
 
@@ -73,23 +94,23 @@ namespace Services.Controllers.Quarantine
         {
             string quarantineId;
             SBQuarantine_CleanerEnum cleanerResult;
-            ControllerInstance.QuarantineBuffer(sourceId, threatId, fileName, ref buffer, bufferSize, out quarantineId, out cleanerResult);
-            return new QuarantineResult(quarantineId, cleanerResult);
+            ControllerInstance.QuarantineBuffer((SBQuarantine_SourceEnum)sourceId, threatId, fileName, ref buffer, bufferSize, out quarantineId, out cleanerResult);
+            return new QuarantineResult(quarantineId, (CleanerResult)cleanerResult);
         }
         public QuarantineResult QuarantineFile(uint threatId, string filePath)
         {
             string quarantineId;
             SBQuarantine_CleanerEnum cleanerResult;
             ControllerInstance.QuarantineFile(threatId, filePath, out quarantineId, out cleanerResult);
-            return new QuarantineResult(quarantineId, cleanerResult);
+            return new QuarantineResult(quarantineId, (CleanerResult)cleanerResult);
         }
 
         public QuarantineResult QuarantineFile2(Source sourceId, uint threatId, string filePath)
         {
             string quarantineId;
             SBQuarantine_CleanerEnum cleanerResult;
-            ControllerInstance.QuarantineFile2(sourceId, threatId, filePath, out quarantineId, out cleanerResult);
-            return new QuarantineResult(quarantineId, cleanerResult);
+            ControllerInstance.QuarantineFile2((SBQuarantine_SourceEnum)sourceId, threatId, filePath, out quarantineId, out cleanerResult);
+            return new QuarantineResult(quarantineId, (CleanerResult)cleanerResult);
         }
 
         public void UnquarantineThreat(string quarantineId, string folder, bool moveToAlwaysAllowed)
@@ -103,7 +124,7 @@ namespace Services.Controllers.Quarantine
         private void QuarantineStateChangeCB(string quarantineId, SBQuarantine_ActionEnum status, SBQuarantine_CleanerEnum result)
         {
             // Raised without a null check, so it throws if nothing has subscribed.
-            stateChanged(this, new StateEventArgs(quarantineId, status, result));
+            stateChanged(this, new StateEventArgs(quarantineId, (DataModel.Controllers.Quarantine.Action)status, (CleanerResult)result));
         }
 
         #endregion

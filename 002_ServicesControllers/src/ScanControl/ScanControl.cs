@@ -58,6 +58,10 @@ namespace Services.Controllers.ScanControl
         private ScanControl()
             : base()
         {
+            cleanerProgressCBEventHandler = CleanerProgressCB;
+            scanControlConfigChangeCBEventHandler = ScanControlConfigChangeCB;
+            scanProgressDetailsCbExEventHandler = ScanProgressDetailsCBEx;
+            scanProgressStateCBEventHandler = ScanProgressStateCB;
             log.Info("Scan Controller.");
         }
 
@@ -98,8 +102,9 @@ namespace Services.Controllers.ScanControl
                 sbyte isManual = 0;
                 ControllerInstance.GetCurrentScanType(out type, out isManual);
 
-                // The service returns sbyte flags; any nonzero value means manual.
-                return new CurrentScanType(type, isManual != 0);
+                // The service returns sbyte flags; any nonzero value means manual, so a scheduled
+                // scan is one whose flag is zero.
+                return new CurrentScanType((ScanType)type, isManual == 0);
             }
         }
 
@@ -133,7 +138,7 @@ namespace Services.Controllers.ScanControl
                 ControllerInstance.GetNextScheduledScanDateTime(out type, out nextScheduledScan);
                 // DateTime.Parse uses the current culture and throws if the service returns a
                 // string it cannot parse, or null.
-                return new NextScheduledScan(type, DateTime.Parse(nextScheduledScan));
+                return new NextScheduledScan((ScanType)type, DateTime.Parse(nextScheduledScan));
             }
         }
 
@@ -144,12 +149,14 @@ namespace Services.Controllers.ScanControl
                 uint compliance, fileCountScanned, fileRisksFound, registryCountScanned, registryRisksFound, processCountScanned;
                 uint processRisksFound, cookieCountScanned, cookieRisksFound, traceCountLastScan, traceCountThisScan;
                 // The service returns the counts in a different order than the ScanCounts
-                // constructor takes them, so each value is matched by name, not by position.
+                // constructor takes them, so each value goes to the parameter of its own name;
+                // traceCountLastScan and compliance, which have no namesake, go to the two time
+                // parameters in the order the service returns them.
                 ControllerInstance.GetScanCounts(out fileCountScanned, out fileRisksFound, out registryCountScanned, out registryRisksFound,
                     out processCountScanned, out processRisksFound, out traceCountThisScan, out traceCountLastScan, out compliance,
                     out cookieCountScanned, out cookieRisksFound);
-                return new ScanCounts(traceCountThisScan, traceCountLastScan, processCountScanned, processRisksFound, fileCountScanned,
-                    fileRisksFound, registryCountScanned, registryRisksFound, cookieCountScanned, cookieRisksFound, compliance);
+                return new ScanCounts(cookieCountScanned, cookieRisksFound, fileCountScanned, fileRisksFound, processCountScanned,
+                    processRisksFound, registryCountScanned, registryRisksFound, traceCountLastScan, compliance, traceCountThisScan);
             }
         }
 
@@ -161,7 +168,7 @@ namespace Services.Controllers.ScanControl
                 sbyte rebootRequired = 0;
                 ControllerInstance.GetScanState(out scannerState, out rebootRequired);
                 // Any nonzero sbyte from the service means a reboot is required.
-                return new ScanState(scannerState, rebootRequired != 0);
+                return new ScanState((State)scannerState, rebootRequired != 0);
             }
         }
 
@@ -266,7 +273,7 @@ namespace Services.Controllers.ScanControl
 
         public void PurgeHistory(HistoryType type)
         {
-            ControllerInstance.PurgeHistory(type);
+            ControllerInstance.PurgeHistory((SBScanControl_HistoryTypeEnum)type);
         }
 
         public void RegisterBootTimeScanner()
@@ -286,7 +293,7 @@ namespace Services.Controllers.ScanControl
 
         public void Scan(ScanType type)
         {
-            ControllerInstance.Scan(type);
+            ControllerInstance.Scan((SBScanControl_ScanTypeEnum)type);
         }
 
         public uint ScanFile(string path)
@@ -299,7 +306,7 @@ namespace Services.Controllers.ScanControl
         public void ScanImpersonate(ScanType type)
         {
             // Passes our own process id so the service can scan in that process's context.
-            ControllerInstance.ScanImpersonate(type, (uint)processId);
+            ControllerInstance.ScanImpersonate((SBScanControl_ScanTypeEnum)type, (uint)processId);
         }
 
         public void UnRegisterBootTimeScanner()
@@ -311,7 +318,7 @@ namespace Services.Controllers.ScanControl
         private void CleanerProgressCB(uint threatId, String threatName, SBThreatDefinitions_TraceEnum traceType, String itemData, uint percentComplete)
         {
             // Raised without a null check, so it throws if nothing has subscribed.
-            cleanerProgressChanged(this, new CleanerProgressChangedEventArgs(threatId, threatName, traceType, itemData, percentComplete));
+            cleanerProgressChanged(this, new CleanerProgressChangedEventArgs(threatId, threatName, (DataModel.Controllers.ThreatDefinition.Trace)traceType, itemData, percentComplete));
         }
 
         [Obfuscation(Exclude = false)]
@@ -340,7 +347,7 @@ namespace Services.Controllers.ScanControl
         {
             // The service delivers previous-scan time before current-scan time; the arguments are
             // built in the opposite order, current time then previous.
-            scanProgressChanged(this, new ScanProgressChangedEventArgs(scannerState, traceType, foundThreatName, itemData, category, threatId,
+            scanProgressChanged(this, new ScanProgressChangedEventArgs((State)scannerState, (Trace)traceType, foundThreatName, itemData, category, threatId,
                 numScanned, numFound, processCountScanned, processRisksFound, registryCountScanned, registryRisksFound, fileCountScanned, fileRisksFound,
                 cookieCountScanned, cookieRisksFound, traceCountThisScan, totalTimeCurrentScanSeconds, totalTimePreviousScanSeconds));
         }
@@ -356,7 +363,7 @@ namespace Services.Controllers.ScanControl
 
                 // The reboot flag is passed on as the raw sbyte, unlike the ScanState property,
                 // which turns it into a bool.
-                scanProgressStateChanged(this, new ScanProgressStateChangedEventArgs(scannerState, rebootRequired));
+                scanProgressStateChanged(this, new ScanProgressStateChangedEventArgs((State)scannerState, rebootRequired));
             }
         }
 
