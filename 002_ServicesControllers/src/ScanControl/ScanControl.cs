@@ -347,7 +347,7 @@ namespace Services.Controllers.ScanControl
         {
             // The service delivers previous-scan time before current-scan time; the arguments are
             // built in the opposite order, current time then previous.
-            scanProgressChanged(this, new ScanProgressChangedEventArgs((State)scannerState, (Trace)traceType, foundThreatName, itemData, category, threatId,
+            scanProgressChanged(this, new ScanProgressChangedEventArgs((State)scannerState, (DataModel.Controllers.ScanControl.Trace)traceType, foundThreatName, itemData, category, threatId,
                 numScanned, numFound, processCountScanned, processRisksFound, registryCountScanned, registryRisksFound, fileCountScanned, fileRisksFound,
                 cookieCountScanned, cookieRisksFound, traceCountThisScan, totalTimeCurrentScanSeconds, totalTimePreviousScanSeconds));
         }
