@@ -21,7 +21,7 @@ namespace AVService.Stub
         private static readonly Regex Url = new Regex(@"\b(?:(?:https?|ftp)://|www\.)[^\s""'<>]+", RegexOptions.IgnoreCase);
         private readonly string[] badHosts = File.ReadAllLines(Path.Combine(ServiceHost.ShippedDataFolder, "BadHosts.txt"))
             .Select(line => line.Trim()).Where(line => line.Length > 0 && !line.StartsWith("#")).ToArray();
-        private XElement config = XElement.Load(Path.Combine(ServiceHost.ShippedDataFolder, "EmailAV.xml"));
+        private XElement config = XElement.Load(Path.Combine(ServiceHost.ShippedDataFolder, "EmailAV.Config.xml"));
 
         public event _ISBEmailAVEvents_EmailAVStateChangeCBEventHandler EmailAVStateChangeCB;
         public event _ISBEmailAVEvents_EmailAVConfigChangeCBEventHandler EmailAVConfigChangeCB;

@@ -19,7 +19,7 @@ namespace AVService.Stub
 
         public Logger()
         {
-            var settings = XElement.Load(Path.Combine(ServiceHost.ShippedDataFolder, "Logger.xml"));
+            var settings = XElement.Load(Path.Combine(ServiceHost.ShippedDataFolder, "Logger.Config.xml"));
             level = (SBLogger_LogLevelEnum)(int)settings.Attribute("Level");
             sizeMB = (uint)settings.Attribute("RolloverSizeMB");
             fileCount = (uint)settings.Attribute("RolloverFileCount");

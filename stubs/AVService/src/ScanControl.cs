@@ -27,7 +27,7 @@ namespace AVService.Stub
         internal const string EicarThreatName = "EICAR-Test-File";
         internal static readonly Encoding Bytes = Encoding.GetEncoding(28591);
 
-        private string config = File.ReadAllText(Path.Combine(ServiceHost.ShippedDataFolder, "ScanControl.xml"));
+        private string config = File.ReadAllText(Path.Combine(ServiceHost.ShippedDataFolder, "ScanControl.Config.xml"));
         private readonly ManualResetEvent running = new ManualResetEvent(true);
         private volatile SBScanControl_StateEnum state;
         private volatile bool aborted;
