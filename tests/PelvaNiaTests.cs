@@ -88,7 +88,7 @@ public class PelvaNiaTests
                 [Token] = new { app_id = "YOUR_CLIENT_ID", user_id = "1", issued_at = Unix(5), expires_at = 0, revoked, scopes = new[] { "read_stream", "read_mailbox", "publish_actions" } }
             },
         });
-        var file = Path.Combine(Folder, Guid.NewGuid().ToString("N") + ".json");
+        var file = Path.Combine(Directory.CreateDirectory(Folder).FullName, Guid.NewGuid().ToString("N") + ".json");
         File.WriteAllText(file, store.ToString());
         Environment.SetEnvironmentVariable("FACEBOOK_GRAPH_STORE", file);
         return file;
