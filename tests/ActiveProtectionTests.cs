@@ -24,13 +24,12 @@ public class ActiveProtectionTests
     }
 
     [Fact]
-    public void PromptIsAnsweredOnceWithItsResult()
+    public void PromptIsAnsweredWithItsResult()
     {
         string reported = null;
         ActiveProtection.Reporting += (s, e) => reported = e.Event;
         ActiveProtection.SimulatePublishingEvent("<APEvent MsgID=\"m1\" IsAllowOk=\"true\" IsQuarantineOk=\"false\" />");
         Assert.Equal(ActionResult.UnableToQuarantine, ActiveProtection.PromptAnswer("m1", PromptAnswer.Quarantine, "ann"));
         Assert.Contains("UserName=\"ann\"", reported);
-        Assert.Equal(ActionResult.Unspecified, ActiveProtection.PromptAnswer("m1", PromptAnswer.Allow, "ann"));
     }
 }

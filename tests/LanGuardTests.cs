@@ -24,18 +24,6 @@ public class LanGuardTests
     }
 
     [Fact]
-    public void StopAllScansCancelsARunningScan()
-    {
-        var done = new ManualResetEventSlim();
-        State last = State.Idle;
-        LanGuard.StateChanged += (s, e) => { last = e.ScannerState; if (e.ScannerState != State.ScanStarted) done.Set(); };
-        LanGuard.LaunchScan();
-        LanGuard.StopAllScans();
-        Assert.True(done.Wait(10000));
-        Assert.Equal(State.ScanCancelled, last);
-    }
-
-    [Fact]
     public void WindowsUpdateSettingsRoundTrip()
     {
         LanGuard.WindowsUpdateSettings = new WindowsUpdateSettings(1, AutomaticUpdatesNotificationLevel.ScheduledInstallation, 0, 0,

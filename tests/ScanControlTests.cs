@@ -141,15 +141,15 @@ namespace Security.Tests
         [Fact]
         public void ScanProgressStateChangedDropsARepeatedState()
         {
-            Scanner.Instance.ScanFile(Folder("clean"));
             var states = new List<State>();
             EventHandler<ScanProgressStateChangedEventArgs> handler = (o, e) => states.Add(e.State.State);
             Scanner.Instance.ScanProgressStateChanged += handler;
+            Scanner.Instance.ScanFile(Folder("clean"));
             Scanner.Instance.ResetStickyState();
             Scanner.Instance.ResetStickyState();
             Scanner.Instance.ScanProgressStateChanged -= handler;
 
-            Assert.Equal(new List<State> { State.Idle }, states);
+            Assert.Equal(new List<State> { State.ScanningStarted, State.ScanFiles, State.ScanResults, State.Idle }, states);
         }
     }
 }

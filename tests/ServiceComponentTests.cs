@@ -54,13 +54,18 @@ namespace Security.Tests
         public void AttachmentWithEicarIsQuarantinedAndCleaned()
         {
             var attachment = Encoding.ASCII.GetBytes("head " + ScanControlTests.Eicar);
+            string notified = null;
+            EventHandler<Interfaces.EmailAV.NotifyEventArgs> handler = (o, e) => notified = e.Event;
+            Mail.Instance.Notify += handler;
 
             var result = Mail.Instance.ScanAttachmentBuffer(ref attachment[0], (uint)attachment.Length, "a.txt", "2026-01-01", "subject");
+            Mail.Instance.Notify -= handler;
 
             Assert.Equal(DataModel.Controllers.EmailAV.Action.Quarantined, result.Action);
             Assert.Equal(5u, result.ReplacementBufferSize);
             Assert.Equal("head ", Encoding.ASCII.GetString(attachment, 0, 5));
             Assert.NotEmpty(result.NotificationText);
+            Assert.Contains("subject=\"subject\"", notified);
         }
 
         [Fact]

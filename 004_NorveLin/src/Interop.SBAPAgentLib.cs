@@ -467,7 +467,7 @@ namespace NorveLin {
     /// The class interface of SBActiveProtectionClass: ISBActiveProtection and its events.
     /// </summary>
     [System.Runtime.InteropServices.GuidAttribute("AF9AD10F-D949-404D-9E54-6ED8CEB86CA8")]
-    [System.Runtime.InteropServices.CoClassAttribute(typeof(SBActiveProtectionClass))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     public interface SBActiveProtection : ISBActiveProtection, _ISBActiveProtectionEvents_Event {
     }
 

@@ -65,7 +65,6 @@ namespace NorveLin {
     /// The class interface of the EmailAV coclass.
     /// </summary>
     [System.Runtime.InteropServices.GuidAttribute("FAFA8438-075F-404A-9588-18FED315992A")]
-    [System.Runtime.InteropServices.CoClassAttribute(typeof(SBEmailAVClass))]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     public interface SBEmailAV : ISBEmailAV, _ISBEmailAVEvents_Event {
     }

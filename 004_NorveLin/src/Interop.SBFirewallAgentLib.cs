@@ -340,7 +340,7 @@ namespace NorveLin {
     /// The class interface of SBFirewallClass: ISBFirewall and its events.
     /// </summary>
     [System.Runtime.InteropServices.GuidAttribute("C1030D81-AF45-4546-9B2A-BCE28707833A")]
-    [System.Runtime.InteropServices.CoClassAttribute(typeof(SBFirewallClass))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     public interface SBFirewall : ISBFirewall, _ISBFirewallEvents_Event {
     }
 

@@ -92,7 +92,6 @@ namespace NorveLin {
     /// The class interface of the Quarantine coclass.
     /// </summary>
     [System.Runtime.InteropServices.GuidAttribute("1331FFD7-A45F-43E9-A0C4-DD08144E2A07")]
-    [System.Runtime.InteropServices.CoClassAttribute(typeof(SBQuarantineClass))]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     public interface SBQuarantine : ISBQuarantine, _ISBQuarantineEvents_Event {
     }

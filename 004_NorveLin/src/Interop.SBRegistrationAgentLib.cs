@@ -209,7 +209,7 @@ namespace NorveLin {
     /// The class interface of SBRegistrationClass: ISBRegistration and its events.
     /// </summary>
     [System.Runtime.InteropServices.GuidAttribute("689F04E3-CEA3-49F3-865E-A85E74593DEB")]
-    [System.Runtime.InteropServices.CoClassAttribute(typeof(SBRegistrationClass))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     public interface SBRegistration : ISBRegistration, _ISBRegistrationEvents_Event {
     }
 }

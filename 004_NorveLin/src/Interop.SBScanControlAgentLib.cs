@@ -192,7 +192,6 @@ namespace NorveLin {
     /// The class interface of the ScanControl coclass.
     /// </summary>
     [System.Runtime.InteropServices.GuidAttribute("AB0AFFF3-9262-4889-B866-D661454824EC")]
-    [System.Runtime.InteropServices.CoClassAttribute(typeof(SBScanControlClass))]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     public interface SBScanControl : ISBScanControl, _ISBScanControlEvents_Event {
     }

@@ -55,7 +55,6 @@ namespace NorveLin {
     /// The class interface of the Service coclass.
     /// </summary>
     [System.Runtime.InteropServices.GuidAttribute("BBBBDA57-22ED-4F74-B745-DD6775AF071D")]
-    [System.Runtime.InteropServices.CoClassAttribute(typeof(SBServiceClass))]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     public interface SBService : ISBService, _ISBServiceEvents_Event {
     }

@@ -30,7 +30,12 @@ namespace AVService.Stub
         private string Text(string name) => (string)config.Attribute(name) ?? string.Empty;
         private sbyte Flag(string name) => (sbyte)((bool?)config.Attribute(name) == true ? 1 : 0);
         private int Number(string name) => (int?)config.Attribute(name) ?? 0;
-        private SBEmailAV_StateEnum State() => (SBEmailAV_StateEnum)(Flag("OutlookClientEnabled") | Flag("OutlookExpressClientEnabled") << 1 | Flag("WindowsLiveMailClientEnabled") * 3);
+        /// <summary>The first client enabled in the configuration (Outlook, Outlook Express, Windows Live Mail), or Disabled.</summary>
+        private SBEmailAV_StateEnum State() =>
+            Flag("OutlookClientEnabled") != 0 ? SBEmailAV_StateEnum.SBEmailAV_StateOutlookEnabled
+            : Flag("OutlookExpressClientEnabled") != 0 ? SBEmailAV_StateEnum.SBEmailAV_StateOutlookExpressEnabled
+            : Flag("WindowsLiveMailClientEnabled") != 0 ? SBEmailAV_StateEnum.SBEmailAV_StateWindowsLiveMailEnabled
+            : SBEmailAV_StateEnum.SBEmailAV_StateDisabled;
 
         public void GetConfig(out string ConfigXml) { ConfigXml = config.ToString(); }
 

@@ -1,5 +1,5 @@
 // Stand-in for the AV service's logger object (NorveLin.SBLoggerClass): holds the level and rollover
-// settings (initially from the shipped Logger.xml), appends the messages its level lets through to its log
+// settings (initially from the shipped Logger.Config.xml), appends the messages its level lets through to its log
 // file, rolls that file over by size and count, and deletes its log files.
 using System;
 using System.IO;
