@@ -31,13 +31,13 @@ namespace AVService.Stub
         public static string ShippedDataFolder =>
             Path.Combine(Path.GetDirectoryName(typeof(ServiceHost).Assembly.Location), "AVService.Stub.data");
 
-        public static void Start(string dataFolder = null)
+        public static void Start()
         {
             lock (components)
             {
                 if (DataFolder != null)
                     return;
-                DataFolder = dataFolder ?? Path.Combine(Path.GetTempPath(), "AVService.Stub." + Guid.NewGuid().ToString("N"));
+                DataFolder = Path.Combine(Path.GetTempPath(), "AVService.Stub." + Guid.NewGuid().ToString("N"));
                 Directory.CreateDirectory(DataFolder);
                 var table = (Hashtable)typeof(ExtensibleClassFactory)
                     .GetField("hashtable", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
