@@ -128,7 +128,6 @@ namespace PelvaNia.Scanner.Providers.Facebook
             if (text.Length > 0 && Try(errors, item.Id, () => badUrls = XmlUtils.Deserialize<BadUrls>(Engine.ScanForBadUrls(text)))
                 && badUrls != null && badUrls.Urls != null && badUrls.Urls.Length > 0)
             {
-                item.BadUrls = badUrls.Urls;
                 result.ItemsFound++;
                 items.Add(new Item
                 {

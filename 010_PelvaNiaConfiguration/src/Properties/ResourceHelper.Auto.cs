@@ -2,7 +2,6 @@ namespace PelvaNia.Configuration.Properties
 {
     using System.CodeDom.Compiler;
     using System.Diagnostics;
-    using System.Globalization;
     using System.Resources;
 
     /// <summary>
@@ -12,7 +11,6 @@ namespace PelvaNia.Configuration.Properties
     [DebuggerNonUserCode, GeneratedCode("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
     internal class Resources
     {
-        private static CultureInfo resourceCulture;
         private static ResourceManager resourceMan;
 
         internal Resources()
@@ -26,7 +24,7 @@ namespace PelvaNia.Configuration.Properties
         {
             get
             {
-                return ResourceManager.GetString("ConfigurationFileName", resourceCulture);
+                return ResourceManager.GetString("ConfigurationFileName");
             }
         }
 
@@ -37,7 +35,7 @@ namespace PelvaNia.Configuration.Properties
         {
             get
             {
-                return ResourceManager.GetString("FallbackConfiguration", resourceCulture);
+                return ResourceManager.GetString("FallbackConfiguration");
             }
         }
 

@@ -2,7 +2,6 @@ namespace PelvaNia.Scanner.Providers.Properties
 {
     using System.CodeDom.Compiler;
     using System.Diagnostics;
-    using System.Globalization;
     using System.Resources;
 
     /// <summary>
@@ -12,7 +11,6 @@ namespace PelvaNia.Scanner.Providers.Properties
     [DebuggerNonUserCode, GeneratedCode("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
     internal class Resources
     {
-        private static CultureInfo resourceCulture;
         private static ResourceManager resourceMan;
 
         internal Resources()
@@ -21,32 +19,32 @@ namespace PelvaNia.Scanner.Providers.Properties
 
         internal static string CommentsPathFormat
         {
-            get { return ResourceManager.GetString("CommentsPathFormat", resourceCulture); }
+            get { return ResourceManager.GetString("CommentsPathFormat"); }
         }
 
         internal static string FeedPath
         {
-            get { return ResourceManager.GetString("FeedPath", resourceCulture); }
+            get { return ResourceManager.GetString("FeedPath"); }
         }
 
         internal static string MessagesPath
         {
-            get { return ResourceManager.GetString("MessagesPath", resourceCulture); }
+            get { return ResourceManager.GetString("MessagesPath"); }
         }
 
         internal static string ProviderName
         {
-            get { return ResourceManager.GetString("ProviderName", resourceCulture); }
+            get { return ResourceManager.GetString("ProviderName"); }
         }
 
         internal static string TypeMessage
         {
-            get { return ResourceManager.GetString("TypeMessage", resourceCulture); }
+            get { return ResourceManager.GetString("TypeMessage"); }
         }
 
         internal static string UserPath
         {
-            get { return ResourceManager.GetString("UserPath", resourceCulture); }
+            get { return ResourceManager.GetString("UserPath"); }
         }
 
         internal static ResourceManager ResourceManager

@@ -1,28 +1,13 @@
-// Stand-in for the Facebook C# SDK's exceptions: a Graph error answer, and the OAuth kind of it (bad,
-// expired or revoked token, missing permission).
+// Stand-in for the Facebook C# SDK's FacebookOAuthException: the Graph's answer to a bad, expired or
+// revoked token or a missing permission.
 using System;
 
 namespace Facebook
 {
-    public class FacebookApiException : Exception
+    public class FacebookOAuthException : Exception
     {
-        public FacebookApiException(string message, string errorType, int errorCode, int errorSubcode = 0)
-            : base(string.Format("({0} - #{1}) {2}", errorType, errorCode, message))
-        {
-            ErrorType = errorType;
-            ErrorCode = errorCode;
-            ErrorSubcode = errorSubcode;
-        }
-
-        public string ErrorType { get; }
-        public int ErrorCode { get; }
-        public int ErrorSubcode { get; }
-    }
-
-    public class FacebookOAuthException : FacebookApiException
-    {
-        public FacebookOAuthException(string message, int errorCode, int errorSubcode = 0)
-            : base(message, "OAuthException", errorCode, errorSubcode)
+        public FacebookOAuthException(string message)
+            : base(message)
         {
         }
     }

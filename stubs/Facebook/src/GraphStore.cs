@@ -25,7 +25,7 @@ namespace Facebook
         {
             var file = Environment.GetEnvironmentVariable(Variable);
             if (string.IsNullOrEmpty(file) || !File.Exists(file))
-                throw new FacebookApiException("Graph store not found; set " + Variable + ".", "WebException", 0);
+                throw new InvalidOperationException("Graph store not found; set " + Variable + ".");
             lock (gate)
             {
                 JObject store;
@@ -49,9 +49,7 @@ namespace Facebook
                         o[p.Name] = ToJson(p.Value);
                     return o;
                 case JTokenType.Array:
-                    var a = new JsonArray();
-                    a.AddRange(token.Select(ToJson));
-                    return a;
+                    return token.Select(ToJson).ToList();
                 default:
                     return ((JValue)token).Value;
             }
@@ -92,7 +90,7 @@ namespace Facebook
                 var node = path[0] == "me" ? userId : path[0];
                 var user = node == null ? null : Section("users")[node] as JObject;
                 if (user != null && node != userId)
-                    throw new FacebookOAuthException("The user has not authorized this application to read this user's data.", 200);
+                    throw new FacebookOAuthException("The user has not authorized this application to read this user's data.");
 
                 if (user != null && path.Length == 1 && method == "GET")
                     return new JObject { ["id"] = node, ["name"] = user["name"] };
@@ -112,33 +110,28 @@ namespace Facebook
                 {
                     var owner = (JObject)Section("users")[userId];
                     var post = ((JArray)owner["feed"] ?? new JArray()).OfType<JObject>().FirstOrDefault(x => (string)x["id"] == path[0]);
-                    if (post != null && path.Length == 1 && method == "GET")
-                        return post;
-                    if (post != null && path.Length == 2 && path[1] == "comments")
+                    if (post != null && path.Length == 2 && path[1] == "comments" && method == "POST")
                     {
                         var comments = (JObject)(post["comments"] ?? (post["comments"] = new JObject { ["data"] = new JArray() }));
-                        if (method == "GET")
-                            return comments;
-                        if (method == "POST")
-                            return Add(Require(tokenInfo, "publish_actions", comments, "data"), path[0] + "_", userId, owner, null);
+                        return Add(Require(tokenInfo, "publish_actions", comments, "data"), path[0] + "_", userId, owner, null);
                     }
                 }
-                throw new FacebookApiException("Unsupported " + method.ToLowerInvariant() + " request: " + string.Join("/", path), "GraphMethodException", 100);
+                throw new NotSupportedException("Unsupported " + method.ToLowerInvariant() + " request: " + string.Join("/", path));
             }
 
             /// <summary>The token's record if it is valid, else the OAuth error Facebook gives.</summary>
             private JObject Validate(string value)
             {
                 if (string.IsNullOrEmpty(value))
-                    throw new FacebookOAuthException("An active access token must be used to query information about the current user.", 2500);
+                    throw new FacebookOAuthException("An active access token must be used to query information about the current user.");
                 var info = Section("tokens")[value] as JObject;
                 if (info == null)
-                    throw new FacebookOAuthException("Invalid OAuth access token.", 190);
+                    throw new FacebookOAuthException("Invalid OAuth access token.");
                 if ((bool?)info["revoked"] == true)
-                    throw new FacebookOAuthException("Error validating access token: The user has not authorized application " + info["app_id"] + ".", 190, 458);
+                    throw new FacebookOAuthException("Error validating access token: The user has not authorized application " + info["app_id"] + ".");
                 var expires = (long?)info["expires_at"] ?? 0;
                 if (expires != 0 && expires <= Now)
-                    throw new FacebookOAuthException("Error validating access token: Session has expired.", 190, 463);
+                    throw new FacebookOAuthException("Error validating access token: Session has expired.");
                 return info;
             }
 
@@ -146,7 +139,7 @@ namespace Facebook
             {
                 var scopes = (JArray)tokenInfo["scopes"] ?? new JArray();
                 if (!scopes.Any(s => (string)s == scope))
-                    throw new FacebookOAuthException("(#200) Requires extended permission: " + scope, 200);
+                    throw new FacebookOAuthException("(#200) Requires extended permission: " + scope);
                 return (JArray)(owner[edge] ?? (owner[edge] = new JArray()));
             }
 
@@ -154,7 +147,7 @@ namespace Facebook
             {
                 var app = Section("apps")[Param("client_id") ?? ""] as JObject;
                 if (app == null || (string)app["secret"] != Param("client_secret"))
-                    throw new FacebookOAuthException("Error validating client secret.", 1);
+                    throw new FacebookOAuthException("Error validating client secret.");
                 var record = new JObject { ["app_id"] = Param("client_id"), ["issued_at"] = Now, ["expires_at"] = 0 };
                 switch (Param("grant_type"))
                 {
@@ -163,13 +156,13 @@ namespace Facebook
                     case "fb_exchange_token":
                         var old = Validate(Param("fb_exchange_token"));
                         if ((string)old["app_id"] != Param("client_id") || old["user_id"] == null)
-                            throw new FacebookOAuthException("Invalid fb_exchange_token.", 190);
+                            throw new FacebookOAuthException("Invalid fb_exchange_token.");
                         record["user_id"] = old["user_id"];
                         record["scopes"] = old["scopes"];
                         record["expires_at"] = Now + 60 * 24 * 3600;
                         break;
                     default:
-                        throw new FacebookOAuthException("Unsupported grant_type.", 100);
+                        throw new FacebookOAuthException("Unsupported grant_type.");
                 }
                 var value = Param("client_id") + "|" + Guid.NewGuid().ToString("N");
                 Section("tokens")[value] = record;
@@ -184,26 +177,15 @@ namespace Facebook
             {
                 Validate(token);
                 var data = new JObject { ["is_valid"] = false };
-                var input = Param("input_token") ?? "";
-                if (Section("tokens")[input] is JObject info)
-                {
-                    data["app_id"] = info["app_id"];
-                    data["type"] = info["user_id"] == null ? "APP" : "USER";
-                    data["application"] = Section("apps")[(string)info["app_id"]]?["name"];
-                    data["issued_at"] = info["issued_at"];
-                    data["expires_at"] = info["expires_at"];
-                    data["scopes"] = info["scopes"] ?? new JArray();
-                    if (info["user_id"] != null)
-                        data["user_id"] = info["user_id"];
-                }
                 try
                 {
-                    Validate(input);
+                    var info = Validate(Param("input_token"));
                     data["is_valid"] = true;
+                    data["issued_at"] = info["issued_at"];
+                    data["expires_at"] = info["expires_at"];
                 }
-                catch (FacebookOAuthException e)
+                catch (FacebookOAuthException)
                 {
-                    data["error"] = new JObject { ["code"] = e.ErrorCode, ["message"] = e.Message, ["subcode"] = e.ErrorSubcode };
                 }
                 return new JObject { ["data"] = data };
             }
@@ -238,7 +220,7 @@ namespace Facebook
             private JToken Add(JArray list, string idPrefix, string authorId, JObject author, string type)
             {
                 if (string.IsNullOrEmpty(Param("message")))
-                    throw new FacebookApiException("(#100) Missing message.", "GraphMethodException", 100);
+                    throw new ArgumentException("(#100) Missing message.");
                 var id = idPrefix + (list.Count + 1) + "_" + Now;
                 var item = new JObject
                 {
@@ -249,8 +231,6 @@ namespace Facebook
                 };
                 if (type != null)
                     item["type"] = type;
-                if (Param("link") != null)
-                    item["link"] = Param("link");
                 list.Add(item);
                 Changed = true;
                 return new JObject { ["id"] = id };
