@@ -17,20 +17,23 @@ using Xunit.Sdk;
 using Authentication = PelvaNia.Authentication.FacebookProvider;
 using Configuration = PelvaNia.Configuration.FacebookProvider;
 
-/// <summary>Runs a class's tests in the order of their names.</summary>
-public sealed class ByName : ITestCaseOrderer
+/// <summary>
+/// Runs the revocation last: it signs out the sign-in provider, which is one per process, and only the
+/// provider's file watcher (racy, not relied on here) would read a token saved afterwards.
+/// </summary>
+public sealed class RevocationLast : ITestCaseOrderer
 {
     public IEnumerable<T> OrderTestCases<T>(IEnumerable<T> testCases) where T : ITestCase =>
-        testCases.OrderBy(t => t.TestMethod.Method.Name, StringComparer.Ordinal);
+        testCases.OrderBy(t => t.TestMethod.Method.Name == nameof(PelvaNiaTests.TheStoredTokenIsReadAndRevoked));
 }
 
 /// <summary>
 /// The plug-in's settings (010), sign-in (009) and the scan (011-013). The settings, the sign-in provider and
-/// the service are one per process, so the order matters: settings from the fallback first, the stored token
-/// read at the provider's construction, then the scans, then the revocation.
+/// the service are one per process: each test stores the settings it needs as another client would, and the
+/// signed-in user's token is saved before the provider is first built.
 /// </summary>
 [Collection("AV service")]
-[TestCaseOrderer("ByName", "Security.Tests")]
+[TestCaseOrderer("RevocationLast", "Security.Tests")]
 public class PelvaNiaTests
 {
     private const string ConfigurationFile = "PelvaNia.Facebook.xml";
@@ -47,13 +50,20 @@ public class PelvaNiaTests
         public void OnCompleted() { }
     }
 
+    // What the sign-in dialog saves, before anything builds the sign-in provider.
+    static PelvaNiaTests()
+    {
+        XmlUtils.SaveDocument(new UserSettings { AccessToken = Token }, SettingsFile());
+    }
+
     /// <summary>Another client (the product's UI) stores the plug-in's settings; waits for the reload.</summary>
-    private static void StoreElsewhere(string days = "3650", string posts = "100", string batch = "25", string comment = "False", string feed = "False")
+    private static void StoreElsewhere(string days = "3650", string posts = "100", string batch = "25", string comment = "False", string feed = "False", string document = null)
     {
         var observer = new Observer();
         using (Config.Subscribe(observer))
         {
-            ServiceHost.Component<Service>().SetPrivateConfig(ConfigurationFile,
+            Assert.NotNull(Config.MessageForFeed); // the first read loads the settings and starts listening for changes
+            ServiceHost.Component<Service>().SetPrivateConfig(ConfigurationFile, document ??
                 $"<NVPairs><NVPair Name=\"AllowAddComment\" Value=\"{comment}\" /><NVPair Name=\"AllowPostToFeed\" Value=\"{feed}\" />" +
                 $"<NVPair Name=\"BatchSize\" Value=\"{batch}\" /><NVPair Name=\"MaxDaysToScan\" Value=\"{days}\" /><NVPair Name=\"MaxPostsToScan\" Value=\"{posts}\" />" +
                 "<NVPair Name=\"MessageForComment\" Value=\"Bad link!\" /><NVPair Name=\"MessageForFeed\" Value=\"Scanned.\" /></NVPairs>");
@@ -112,8 +122,9 @@ public class PelvaNiaTests
     }
 
     [Fact]
-    public void A1_SettingsComeFromTheFallbackAndAreSavedThroughTheService()
+    public void SettingsComeFromTheFallbackAndAreSavedThroughTheService()
     {
+        StoreElsewhere(document: "");
         Assert.Equal(30, Config.MaxDaysToScan);
         Assert.False(Config.AllowAddComment);
         var observer = new Observer();
@@ -127,7 +138,7 @@ public class PelvaNiaTests
     }
 
     [Fact]
-    public void A2_AChangeElsewhereNotifiesEachObserverOnceAndNotTheUnsubscribed()
+    public void AChangeElsewhereNotifiesEachObserverOnceAndNotTheUnsubscribed()
     {
         var first = new Observer();
         var second = new Observer();
@@ -136,8 +147,8 @@ public class PelvaNiaTests
         using (Config.Subscribe(second))
         {
             Config.Subscribe(gone).Dispose();
-            ServiceHost.Component<Service>().SetPrivateConfig("Other.xml", "<x />");
             StoreElsewhere(posts: "9");
+            ServiceHost.Component<Service>().SetPrivateConfig("Other.xml", "<x />");
             Assert.True(second.Notified.Wait(5000));
             Thread.Sleep(300);
         }
@@ -148,22 +159,14 @@ public class PelvaNiaTests
     }
 
     [Fact]
-    public void A3_ABadStoredValueFailsToParse()
+    public void ABadStoredValueFailsToParse()
     {
         StoreElsewhere(days: "soon");
         Assert.Throws<FormatException>(() => Config.MaxDaysToScan);
     }
 
     [Fact]
-    public void B_TheProviderReadsTheStoredToken()
-    {
-        NewStore();
-        XmlUtils.SaveDocument(new UserSettings { AccessToken = Token }, SettingsFile());
-        Assert.Equal(Token, Singleton<Authentication>.Instance.AccessToken);
-    }
-
-    [Fact]
-    public void C1_AScanFindsTheBadPostAndMessageOnly()
+    public void AScanFindsTheBadPostAndMessageOnly()
     {
         StoreElsewhere();
         var store = NewStore();
@@ -181,7 +184,7 @@ public class PelvaNiaTests
     }
 
     [Fact]
-    public void C2_WhenAllowedTheBadPostIsCommentedAndTheFeedPostedTo()
+    public void WhenAllowedTheBadPostIsCommentedAndTheFeedPostedTo()
     {
         StoreElsewhere(comment: "True", feed: "True");
         var store = NewStore();
@@ -193,7 +196,7 @@ public class PelvaNiaTests
     }
 
     [Fact]
-    public void C3_SettingsBoundWhatIsRead()
+    public void SettingsBoundWhatIsRead()
     {
         StoreElsewhere(posts: "1");
         NewStore();
@@ -207,7 +210,7 @@ public class PelvaNiaTests
     }
 
     [Fact]
-    public void C4_ARevokedTokenGivesAResultWhoseErrorsSaySo()
+    public void ARevokedTokenGivesAResultWhoseErrorsSaySo()
     {
         NewStore(revoked: true);
         var result = Scan();
@@ -216,10 +219,11 @@ public class PelvaNiaTests
     }
 
     [Fact]
-    public void D_RevokeRevokesTheTokenAndSavesItsAbsence()
+    public void TheStoredTokenIsReadAndRevoked()
     {
         var store = NewStore();
         var provider = Singleton<Authentication>.Instance;
+        Assert.Equal(Token, provider.AccessToken);
         provider.Revoke();
         Assert.True((bool)JObject.Parse(File.ReadAllText(store))["tokens"][Token]["revoked"]);
         Assert.Null(provider.AccessToken);
