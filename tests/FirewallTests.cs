@@ -22,10 +22,11 @@ public class FirewallTests
     }
 
     [Fact]
-    public void UserIdsRuleIsCreatedReadBackAndDeleted()
+    public void UserIdsRuleIsCreatedUpdatedReadBackAndDeleted()
     {
         Firewall.CreateUserIdsRule("<FWIDSRule RuleID=\"500\" RuleLevelEnum=\"1\" Category=\"User\" Msg=\"Telnet in\" RuleData=\"tcp any any -> any 23\" />");
-        Assert.Contains(XElement.Parse(Firewall.IdsRules).Elements("FWIDSRule"), r => (string)r.Attribute("Msg") == "Telnet in");
+        Firewall.UpdateUserIdsRule("<FWIDSRule RuleID=\"500\" RuleLevelEnum=\"1\" Category=\"User\" Msg=\"Telnet in, edited\" RuleData=\"tcp any any -> any 23\" />");
+        Assert.Contains(XElement.Parse(Firewall.IdsRules).Elements("FWIDSRule"), r => (string)r.Attribute("Msg") == "Telnet in, edited");
         Firewall.DeleteUserIdsRule(500);
         Assert.DoesNotContain(XElement.Parse(Firewall.IdsRules).Elements("FWIDSRule"), r => (string)r.Attribute("RuleID") == "500");
     }

@@ -20,11 +20,16 @@ public class HipsTests
     }
 
     [Fact]
-    public void SimulatedPublishingEventReachesPublishing()
+    public void SimulatedPublishingEventIsPublishedReportedAndChangesStatistics()
     {
-        string published = null;
+        string published = null, reported = null;
+        var statisticsChanged = false;
         HipsController.Instance.Publishing += (s, e) => published = e.Event;
+        HipsController.Instance.Reporting += (s, e) => reported = e.Event;
+        HipsController.Instance.StatisticsChanged += (s, e) => statisticsChanged = true;
         HipsController.Instance.SimulatePublishingEvent("<HIPSEvent EventResultEnum=\"1\" />");
         Assert.Equal("<HIPSEvent EventResultEnum=\"1\" />", published);
+        Assert.Equal("<HIPSEvent EventResultEnum=\"1\" />", reported);
+        Assert.True(statisticsChanged);
     }
 }

@@ -98,6 +98,7 @@ namespace AVService.Stub
             var old = FindRule((ulong)rule.Attribute("RuleID"));
             if (old == null)
                 throw new COMException("No IDS rule " + rule.Attribute("RuleID").Value);
+            rule.SetAttributeValue("IsDefsRule", (string)old.Attribute("IsDefsRule"));
             old.ReplaceWith(rule);
         }
 

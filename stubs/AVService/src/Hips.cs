@@ -44,7 +44,13 @@ namespace AVService.Stub
 
         public void DisableHIPS() { SetState(SBHIPS_StateEnum.SBHIPS_StateStopped); }
 
-        public void HIPSSimulatePublishingEvent(string HIPSEventXML) { HIPSPublishingCB?.Invoke(HIPSEventXML); }
+        /// <summary>Publishes the event, reports it and tells that the statistics changed (no call reads them).</summary>
+        public void HIPSSimulatePublishingEvent(string HIPSEventXML)
+        {
+            HIPSPublishingCB?.Invoke(HIPSEventXML);
+            HIPSReportingCB?.Invoke(HIPSEventXML);
+            HIPSStatsChangeCB?.Invoke();
+        }
 
         private void SetState(SBHIPS_StateEnum newState)
         {

@@ -230,7 +230,7 @@ namespace AVService.Stub
                 }
                 ScanProgressDetailsCB_Ex?.Invoke(state, SBThreatDefinitions_TraceEnum.SBThreatDefinitions_TraceFileFullPath, threat ? EicarThreatName : string.Empty,
                     file, threat ? "Virus" : string.Empty, threat ? EicarThreatId : 0, filesScanned, fileRisks, 0, 0, 0, 0, filesScanned, fileRisks, 0, 0,
-                    fileRisks, previousSeconds, (uint)clock.Elapsed.TotalSeconds);
+                    fileRisks, currentSeconds, (uint)clock.Elapsed.TotalSeconds);
             }
             previousSeconds = currentSeconds;
             currentSeconds = (uint)clock.Elapsed.TotalSeconds;
