@@ -2,6 +2,7 @@ using System.IO;
 using Infrastructure;
 using Serialization.PropertyStore;
 using Serialization.Scan;
+using Serialization.Settings.LanGuard.Configuration;
 using Serialization.Settings.Service.Configuration;
 using Xunit;
 
@@ -43,6 +44,16 @@ namespace Security.Tests
             var back = XmlUtils.ReadDocument<ServiceConfiguration>(path);
             Assert.Equal(4, back.FileCount);
             Assert.Equal("ann", back.LastLoggedInUser);
+        }
+
+        [Fact]
+        public void LanGuardScheduleTimesAreReadAndWrittenBack()
+        {
+            var config = XmlUtils.Deserialize<LanGuardConfiguration>(
+                "<LanGuardConfig NextScheduledScanDateTime=\"2026-12-20T02:00:00\" NextScheduledRemediationDateTime=\"2026-12-21T03:30:00\" />");
+            var back = XmlUtils.Deserialize<LanGuardConfiguration>(XmlUtils.Serialize(config));
+            Assert.Equal(new System.DateTime(2026, 12, 20, 2, 0, 0), back.NextScheduledScanDateTime);
+            Assert.Equal(new System.DateTime(2026, 12, 21, 3, 30, 0), back.NextScheduledRemediationDateTime);
         }
     }
 }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel.Composition.Hosting;
 using System.IO;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Threading;
 using AVService.Stub;
@@ -18,8 +19,8 @@ using Authentication = PelvaNia.Authentication.FacebookProvider;
 using Configuration = PelvaNia.Configuration.FacebookProvider;
 
 /// <summary>
-/// Runs the revocation last: it signs out the sign-in provider, which is one per process, and only the
-/// provider's file watcher (racy, not relied on here) would read a token saved afterwards.
+/// Runs the revocation last: it signs out the sign-in provider, which is one per process, and then signs in
+/// through the settings file with a token that no other test's Graph store holds.
 /// </summary>
 public sealed class RevocationLast : ITestCaseOrderer
 {
@@ -218,17 +219,35 @@ public class PelvaNiaTests
         Assert.Contains("Error validating access token", result.Errors.errors.Single().Description);
     }
 
+    /// <summary>A host composes a sign-in provider of its own and lets it go; its finaliser runs.</summary>
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    private static void LetAComposedProviderGo()
+    {
+        var host = new Thread(() => new CompositionContainer(new AssemblyCatalog(typeof(Authentication).Assembly)).GetExportedValue<IAuthentication>());
+        host.Start();
+        host.Join();
+        GC.Collect();
+        GC.WaitForPendingFinalizers();
+    }
+
     [Fact]
     public void TheStoredTokenIsReadAndRevoked()
     {
         var store = NewStore();
         var provider = Singleton<Authentication>.Instance;
         Assert.Equal(Token, provider.AccessToken);
+        LetAComposedProviderGo();
         provider.Revoke();
         Assert.True((bool)JObject.Parse(File.ReadAllText(store))["tokens"][Token]["revoked"]);
         Assert.Null(provider.AccessToken);
         Assert.Null(XmlUtils.ReadDocument<UserSettings>(SettingsFile()).AccessToken);
         provider.Authenticate(false);
         Assert.False(provider.IsAuthorized);
+
+        // Signed in again elsewhere: a settings file caught half-written is passed over, the next one is read.
+        File.WriteAllText(SettingsFile(), "<UserSettings");
+        Thread.Sleep(300);
+        XmlUtils.SaveDocument(new UserSettings { AccessToken = "EAAB2TOKEN" }, SettingsFile());
+        Assert.True(SpinWait.SpinUntil(() => "EAAB2TOKEN".Equals(provider.AccessToken), 5000));
     }
 }

@@ -120,11 +120,14 @@ namespace Security.Tests
         }
 
         [Fact]
-        public void ConfigurationChangedIsRaisedForAnotherClientsChangeOnly()
+        public void ConfigurationChangedIsRaisedForAnotherClientsChangeOnlyAndOnceToEachSubscriber()
         {
             var raised = 0;
+            var second = 0;
             EventHandler handler = (o, e) => raised++;
+            EventHandler other = (o, e) => second++;
             Scanner.Instance.ConfigurationChanged += handler;
+            Scanner.Instance.ConfigurationChanged += other;
             var config = XElement.Parse(Scanner.Instance.Configuration);
             config.SetAttributeValue("RemovalText", "set here");
             Scanner.Instance.Configuration = config.ToString();
@@ -133,9 +136,18 @@ namespace Security.Tests
             config.SetAttributeValue("RemovalText", "set elsewhere");
             AVService.Stub.ServiceHost.Component<AVService.Stub.ScanControl>().SetConfig(config.ToString());
             Scanner.Instance.ConfigurationChanged -= handler;
+            Scanner.Instance.ConfigurationChanged -= other;
 
             Assert.Equal(1, raised);
+            Assert.Equal(1, second);
             Assert.Equal("set elsewhere", (string)XElement.Parse(Scanner.Instance.Configuration).Attribute("RemovalText"));
+        }
+
+        [Fact]
+        public void EachHistoryTypeNamesItsOwnPage()
+        {
+            var types = (HistoryType[])Enum.GetValues(typeof(HistoryType));
+            Assert.Equal(Enum.GetNames(typeof(HistoryType)), types.Select(t => t.ToString()));
         }
 
         [Fact]

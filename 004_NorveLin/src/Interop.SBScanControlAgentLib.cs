@@ -381,6 +381,6 @@ namespace NorveLin {
         
         SBScanControl_HistoryFirewallChgEvents = 17,
         
-        SBScanControl_HistoryLanGuardEvents = 17,
+        SBScanControl_HistoryLanGuardEvents = 18,
     }
 }

@@ -17,9 +17,7 @@ namespace Infrastructure
             T obj = default( T );
             XmlSerializer serializer = new XmlSerializer( typeof( T ) );
 
-            // Serialize's text starts with the byte-order mark of its encoding, which the reader
-            // would take for data at the root level.
-            using( var strRead          = new StringReader( xml.TrimStart( '\uFEFF' ) ) )
+            using( var strRead          = new StringReader( xml ) )
             using( var xmlTextReader    = new XmlTextReader( strRead ) )
             {
                 // With no resolver, external DTDs and entities are not fetched while parsing.
@@ -98,7 +96,8 @@ namespace Infrastructure
             string text = null;
             XmlSerializer serializer = new XmlSerializer( typeof( T ) );
             XmlWriterSettings settings  = new XmlWriterSettings();
-            settings.Encoding           = Encoding.Unicode;
+            // UTF-16 without a byte-order mark, which the returned string would otherwise start with.
+            settings.Encoding           = new UnicodeEncoding( false, false );
             settings.Indent             = indent;
             settings.OmitXmlDeclaration = omitXmlDeclaration;
 

@@ -30,12 +30,12 @@ namespace PelvaNia.Authentication
     #region Fields
 
     /// <summary>
-    /// Named, manual-reset event that starts signalled, so every process opening the same name
-    /// shares it. Callers wait for it, reset it to hold it, and set it again when done; it
-    /// serialises authentication, revocation and reacting to file changes.
+    /// Named, auto-reset event that starts signalled, so every process opening the same name
+    /// shares it. A wait that passes resets it at once, so only one caller holds it until it is set
+    /// again; it serialises authentication, revocation and reacting to file changes.
     /// </summary>
     [Obfuscation(Exclude = false)]
-    private static EventWaitHandle authenticationEvent = new EventWaitHandle(true, EventResetMode.ManualReset, Resources.AuthId);
+    private static EventWaitHandle authenticationEvent = new EventWaitHandle(true, EventResetMode.AutoReset, Resources.AuthId);
 
     [Obfuscation(Exclude = false)]
     private static string configurationFolder;
@@ -51,7 +51,7 @@ namespace PelvaNia.Authentication
     /// writing the settings file.
     /// </summary>
     [Obfuscation(Exclude = false)]
-    private static EventWaitHandle saveSettingsEvent = new EventWaitHandle(true, EventResetMode.ManualReset, Resources.AppId);
+    private static EventWaitHandle saveSettingsEvent = new EventWaitHandle(true, EventResetMode.AutoReset, Resources.AppId);
 
     [Obfuscation(Exclude = false)]
     private static UserSettings settings = new UserSettings();
@@ -251,6 +251,8 @@ namespace PelvaNia.Authentication
       catch (Exception e)
       {
         log.Error(e);
+        // The watcher is turned on again, as after an authentication that went through.
+        InitializeFileSystemWatcher();
         throw;
       }
 
@@ -337,6 +339,7 @@ namespace PelvaNia.Authentication
           else
           {
             Initialize();
+            DisableFileSystemWatcher();
             InitializeFileSystemWatcher();
           }
         }
@@ -507,8 +510,9 @@ namespace PelvaNia.Authentication
       try
       {
         // The branch must match the one InitializeFileSystemWatcher took, since each subscribes a
-        // different handler set. Removing a handler that was never added does nothing.
-        if (Directory.Exists(configurationFolder))
+        // different handler set: the watched path tells which, as the folder may have been created
+        // or deleted since. Removing a handler that was never added does nothing.
+        if (watcher.Path == configurationFolder)
         {
           watcher.Changed -= FolderContentChanged;
           watcher.Deleted -= FolderContentDeleted;
@@ -540,10 +544,11 @@ namespace PelvaNia.Authentication
     [Obfuscation(Exclude = false)]
     private void Dispose(bool disposing)
     {
-      if (!disposed)
+      if (!disposed && this == Instance)
       {
         if (disposing && saveSettingsEvent != null)
         {
+          DisableFileSystemWatcher();
           authenticationEvent.Close();
           authenticationEvent.Dispose();
 
@@ -551,8 +556,8 @@ namespace PelvaNia.Authentication
           saveSettingsEvent.Dispose();
         }
 
-        // The handles are static, so disposing any instance, or finalising it, affects every user
-        // of this class in the process.
+        // The handles and the watcher are static and shared, so only the instance that set them up
+        // releases them; other instances (made by composition or COM) leave them alone.
         authenticationEvent = null;
         saveSettingsEvent = null;
         disposed = true;
@@ -780,15 +785,22 @@ namespace PelvaNia.Authentication
       saveSettingsEvent.WaitOne();
       saveSettingsEvent.Reset();
       
-      if (File.Exists(storageFileName))
+      try
       {
-        settings = XmlUtils.ReadDocument<UserSettings>(storageFileName);
-        AccessToken = settings.AccessToken;
-        ApplicationAccessToken = settings.ApplicationAccessToken;
-        fb.AccessToken = (string)AccessToken;
+        if (File.Exists(storageFileName))
+        {
+          settings = XmlUtils.ReadDocument<UserSettings>(storageFileName);
+          AccessToken = settings.AccessToken;
+          ApplicationAccessToken = settings.ApplicationAccessToken;
+          fb.AccessToken = (string)AccessToken;
+        }
       }
-
-      saveSettingsEvent.Set();
+      finally
+      {
+        // Set again even when the file cannot be read (malformed, or being written), so later
+        // reads and saves do not wait for ever.
+        saveSettingsEvent.Set();
+      }
     }
 
     [Obfuscation(Exclude = false)]

@@ -366,9 +366,10 @@ namespace PelvaNia.Configuration
 							{
 								// The store is replaced before observers are called, so they read
 								// the reloaded values. The argument they get is only the file
-								// name, not the new settings.
+								// name, not the new settings. A copy of the list is walked, so
+								// observers may subscribe or unsubscribe meanwhile.
 								GetConfiguration();
-								foreach (var observer in observers)
+								foreach (var observer in observers.ToArray())
 									observer.OnNext(e.FileName);
 							});
 						}

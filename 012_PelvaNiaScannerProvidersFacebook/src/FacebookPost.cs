@@ -18,12 +18,13 @@ namespace PelvaNia.Scanner.Providers.Facebook
         /// <param name="post">Facebook Graph API post result.</param>
         public FacebookPost(dynamic post)
         {
-            // Every field is optional in the result, so a missing key leaves its property null.
+            // Every field is optional in the result, so a missing key leaves its property null, or
+            // the date DateTime.MinValue, as for a message.
             Id = post.ContainsKey("id") ? post["id"] : null;
             // Only the author's id is kept here; the author's name is read from the same "from"
             // object below.
             From = post.ContainsKey("from") ? post["from"]["id"] : null;
-            Date = post.ContainsKey("created_time") ? DateTimeConvertor.FromIso8601FormattedDateTime(post["created_time"]) : null;
+            Date = post.ContainsKey("created_time") ? DateTimeConvertor.FromIso8601FormattedDateTime(post["created_time"]) : DateTime.MinValue;
             Message = post.ContainsKey("message") ? post["message"] : null;
             Story = post.ContainsKey("story") ? post["story"] : null;
             Type = post.ContainsKey("type") ? post["type"] : null;

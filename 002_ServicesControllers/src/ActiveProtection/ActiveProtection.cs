@@ -74,13 +74,13 @@ namespace Services.Controllers.ActiveProtection
         {
             add
             {
-                this.ControllerInstance.APConfigChangeCB += this.apConfigChangeCBEventHandler;
+                if (this.configurationChanged == null) this.ControllerInstance.APConfigChangeCB += this.apConfigChangeCBEventHandler;
                 this.configurationChanged += value;
             }
             remove
             {
-                this.ControllerInstance.APConfigChangeCB -= this.apConfigChangeCBEventHandler;
                 this.configurationChanged -= value;
+                if (this.configurationChanged == null) this.ControllerInstance.APConfigChangeCB -= this.apConfigChangeCBEventHandler;
             }
         }
 
@@ -88,13 +88,13 @@ namespace Services.Controllers.ActiveProtection
         {
             add
             {
-                this.ControllerInstance.APPublishingCB += this.apPublishingCBEventHandler;
+                if (this.publishing == null) this.ControllerInstance.APPublishingCB += this.apPublishingCBEventHandler;
                 this.publishing += value;
             }
             remove
             {
-                this.ControllerInstance.APPublishingCB -= this.apPublishingCBEventHandler;
                 this.publishing -= value;
+                if (this.publishing == null) this.ControllerInstance.APPublishingCB -= this.apPublishingCBEventHandler;
             }
         }
 
@@ -102,13 +102,13 @@ namespace Services.Controllers.ActiveProtection
         {
             add
             {
-                this.ControllerInstance.APReportingCB += this.apReportingCBEventHandler;
+                if (this.reporting == null) this.ControllerInstance.APReportingCB += this.apReportingCBEventHandler;
                 this.reporting += value;
             }
             remove
             {
-                this.ControllerInstance.APReportingCB -= this.apReportingCBEventHandler;
                 this.reporting -= value;
+                if (this.reporting == null) this.ControllerInstance.APReportingCB -= this.apReportingCBEventHandler;
             }
         }
 
@@ -116,13 +116,13 @@ namespace Services.Controllers.ActiveProtection
         {
             add
             {
-                this.ControllerInstance.APStateChangeCB += this.apStateChangeCBEventHandler;
+                if (this.stateChanged == null) this.ControllerInstance.APStateChangeCB += this.apStateChangeCBEventHandler;
                 this.stateChanged += value;
             }
             remove
             {
-                this.ControllerInstance.APStateChangeCB -= this.apStateChangeCBEventHandler;
                 this.stateChanged -= value;
+                if (this.stateChanged == null) this.ControllerInstance.APStateChangeCB -= this.apStateChangeCBEventHandler;
             }
         }
 
@@ -130,13 +130,13 @@ namespace Services.Controllers.ActiveProtection
         {
             add
             {
-                this.ControllerInstance.APStatusChangeCB += this.apStatusChangeCBEventHandler;
+                if (this.statusChanged == null) this.ControllerInstance.APStatusChangeCB += this.apStatusChangeCBEventHandler;
                 this.statusChanged += value;
             }
             remove
             {
-                this.ControllerInstance.APStatusChangeCB -= this.apStatusChangeCBEventHandler;
                 this.statusChanged -= value;
+                if (this.statusChanged == null) this.ControllerInstance.APStatusChangeCB -= this.apStatusChangeCBEventHandler;
             }
         }
         #endregion
@@ -163,7 +163,18 @@ namespace Services.Controllers.ActiveProtection
                     // event.
                     this.canRaiseConfigurationChangedEvent = false;
 
-                    this.ControllerInstance.SetConfig(this.configuration);
+                    try
+                    {
+                        this.ControllerInstance.SetConfig(this.configuration);
+                    }
+                    catch
+                    {
+                        // After a failed set the configuration is read from the engine again on the next
+                        // get, and the next change notification is passed on.
+                        this.configuration = null;
+                        this.canRaiseConfigurationChangedEvent = true;
+                        throw;
+                    }
                 }
             }
         }
@@ -200,9 +211,7 @@ namespace Services.Controllers.ActiveProtection
             if (this.canRaiseConfigurationChangedEvent)
             {
                 this.GetConfiguration();
-                // Throws if no handler is subscribed, because the delegate is invoked without a
-                // null check, as in every callback below.
-                configurationChanged(this, EventArgs.Empty);
+                configurationChanged?.Invoke(this, EventArgs.Empty);
             }
             else this.canRaiseConfigurationChangedEvent = true;
         }
@@ -210,25 +219,25 @@ namespace Services.Controllers.ActiveProtection
         [Obfuscation(Exclude = false)]
         private void APPublishingCB(string apEventXml)
         {
-            publishing(this, new PublishingEventArgs(apEventXml));
+            publishing?.Invoke(this, new PublishingEventArgs(apEventXml));
         }
 
         [Obfuscation(Exclude = false)]
         private void APReportingCB(string apEventXml)
         {
-            reporting(this, new ReportingEventArgs(apEventXml));
+            reporting?.Invoke(this, new ReportingEventArgs(apEventXml));
         }
 
         [Obfuscation(Exclude = false)]
         private void APStateChangeCB(NorveLin.SBActiveProtection_StateEnum apState)
         {
-            stateChanged(this, new StateChangedEventArgs((DataModel.Controllers.ActiveProtection.State)apState));
+            stateChanged?.Invoke(this, new StateChangedEventArgs((DataModel.Controllers.ActiveProtection.State)apState));
         }
 
         [Obfuscation(Exclude = false)]
         private void APStatusChangeCB(NorveLin.SBActiveProtection_StatusEnum apStatus)
         {
-            statusChanged(this, new StatusChangedEventArgs((DataModel.Controllers.ActiveProtection.Status)apStatus));
+            statusChanged?.Invoke(this, new StatusChangedEventArgs((DataModel.Controllers.ActiveProtection.Status)apStatus));
         }
         #endregion
 
@@ -272,7 +281,9 @@ namespace Services.Controllers.ActiveProtection
 
         public void Snooze()
         {
-            // Snoozes with no timer, so protection stays snoozed until WakeUp or Enable is called.
+            // Snoozes with no timer, and stops a pending timed snooze, so protection stays snoozed
+            // until WakeUp or Enable is called.
+            this.activeProtectionSnoozeTimer.Stop();
             this.ControllerInstance.SnoozeAP(1);
         }
 
@@ -285,8 +296,9 @@ namespace Services.Controllers.ActiveProtection
             int minutes = 0;
             if (int.TryParse(parameter.ToString(), out minutes))
             {
-                // Zero or a negative count still snoozes the engine but starts no timer, leaving
-                // it snoozed until woken by hand.
+                // A pending timed snooze is stopped first. Zero or a negative count still snoozes
+                // the engine but starts no timer, leaving it snoozed until woken by hand.
+                this.activeProtectionSnoozeTimer.Stop();
                 if (0 < minutes)
                 {
                     var time = TimeSpan.FromMinutes(minutes);

@@ -116,7 +116,18 @@ namespace Services.Controllers.EmailAV
                     // are not told about a change made here.
                     this.canRaiseConfigurationChangedEvent = false;
 
-                    this.ControllerInstance.SetConfig(this.configuration);
+                    try
+                    {
+                        this.ControllerInstance.SetConfig(this.configuration);
+                    }
+                    catch
+                    {
+                        // After a failed set the configuration is read from the engine again on the next
+                        // get, and the next change notification is passed on.
+                        this.configuration = null;
+                        this.canRaiseConfigurationChangedEvent = true;
+                        throw;
+                    }
                 }
             }
         }
@@ -254,13 +265,13 @@ namespace Services.Controllers.EmailAV
         {
             add
             {
-                this.ControllerInstance.EmailAVConfigChangeCB += emailAVConfigChangeCBEventHandler;
+                if (configurationChanged == null) this.ControllerInstance.EmailAVConfigChangeCB += emailAVConfigChangeCBEventHandler;
                 configurationChanged += value;
             }
             remove
             {
-                this.ControllerInstance.EmailAVConfigChangeCB -= emailAVConfigChangeCBEventHandler;
                 configurationChanged -= value;
+                if (configurationChanged == null) this.ControllerInstance.EmailAVConfigChangeCB -= emailAVConfigChangeCBEventHandler;
             }
         }
 
@@ -268,13 +279,13 @@ namespace Services.Controllers.EmailAV
         {
             add
             {
-                this.ControllerInstance.EmailAVNotifyCB += emailAVNotifyCBEventHandler;
+                if (notify == null) this.ControllerInstance.EmailAVNotifyCB += emailAVNotifyCBEventHandler;
                 notify += value;
             }
             remove
             {
-                this.ControllerInstance.EmailAVNotifyCB -= emailAVNotifyCBEventHandler;
                 notify -= value;
+                if (notify == null) this.ControllerInstance.EmailAVNotifyCB -= emailAVNotifyCBEventHandler;
             }
         }
 
@@ -282,13 +293,13 @@ namespace Services.Controllers.EmailAV
         {
             add
             {
-                this.ControllerInstance.EmailAVStateChangeCB += emailAVStateChangeCBEventHandler;
+                if (stateChanged == null) this.ControllerInstance.EmailAVStateChangeCB += emailAVStateChangeCBEventHandler;
                 stateChanged += value;
             }
             remove
             {
-                this.ControllerInstance.EmailAVStateChangeCB -= emailAVStateChangeCBEventHandler;
                 stateChanged -= value;
+                if (stateChanged == null) this.ControllerInstance.EmailAVStateChangeCB -= emailAVStateChangeCBEventHandler;
             }
         }
 
@@ -301,7 +312,7 @@ namespace Services.Controllers.EmailAV
             if (this.canRaiseConfigurationChangedEvent)
             {
                 this.GetConfiguration();
-                configurationChanged(this, EventArgs.Empty);
+                configurationChanged?.Invoke(this, EventArgs.Empty);
             }
             else this.canRaiseConfigurationChangedEvent = true;
         }
@@ -309,14 +320,13 @@ namespace Services.Controllers.EmailAV
         [Obfuscation(Exclude = false)]
         private void EmailAVNotifyCB(string eventXml)
         {
-            // Throws when nobody has subscribed, since the handler is called without a null check.
-            notify(this, new NotifyEventArgs(eventXml));
+            notify?.Invoke(this, new NotifyEventArgs(eventXml));
         }
 
         [Obfuscation(Exclude = false)]
         private void EmailAVStateChangeCB(NorveLin.SBEmailAV_StateEnum state)
         {
-            stateChanged(this, new StateChangedEventArgs((State)state));
+            stateChanged?.Invoke(this, new StateChangedEventArgs((State)state));
         }
         #endregion
 

@@ -77,13 +77,13 @@ namespace Services.Controllers.Firewall
         {
             add
             {
-                this.ControllerInstance.FWConnectionsCB += this.fwConnectionsCBEventHandler;
+                if (this.connected == null) this.ControllerInstance.FWConnectionsCB += this.fwConnectionsCBEventHandler;
                 this.connected += value;
             }
             remove
             {
-                this.ControllerInstance.FWConnectionsCB -= this.fwConnectionsCBEventHandler;
                 this.connected -= value;
+                if (this.connected == null) this.ControllerInstance.FWConnectionsCB -= this.fwConnectionsCBEventHandler;
             }
         }
 
@@ -91,13 +91,13 @@ namespace Services.Controllers.Firewall
         {
             add
             {
-                this.ControllerInstance.FWConfigChangeCB += this.fwConfigChangeCBEventHandler;
+                if (this.configurationChanged == null) this.ControllerInstance.FWConfigChangeCB += this.fwConfigChangeCBEventHandler;
                 this.configurationChanged += value;
             }
             remove
             {
-                this.ControllerInstance.FWConfigChangeCB -= this.fwConfigChangeCBEventHandler;
                 this.configurationChanged -= value;
+                if (this.configurationChanged == null) this.ControllerInstance.FWConfigChangeCB -= this.fwConfigChangeCBEventHandler;
             }
         }
 
@@ -105,13 +105,13 @@ namespace Services.Controllers.Firewall
         {
             add
             {
-                this.ControllerInstance.FWFilterStatsCB += this.fwFilterStatsCBEventHandler;
+                if (this.filterStatisticsChanged == null) this.ControllerInstance.FWFilterStatsCB += this.fwFilterStatsCBEventHandler;
                 this.filterStatisticsChanged += value;
             }
             remove
             {
-                this.ControllerInstance.FWFilterStatsCB -= this.fwFilterStatsCBEventHandler;
                 this.filterStatisticsChanged -= value;
+                if (this.filterStatisticsChanged == null) this.ControllerInstance.FWFilterStatsCB -= this.fwFilterStatsCBEventHandler;
             }
         }
 
@@ -119,13 +119,13 @@ namespace Services.Controllers.Firewall
         {
             add
             {
-                this.ControllerInstance.FWIDSStatsCB += this.fwIDSStatsCBEventHandler;
+                if (this.idsStatisticsChanged == null) this.ControllerInstance.FWIDSStatsCB += this.fwIDSStatsCBEventHandler;
                 this.idsStatisticsChanged += value;
             }
             remove
             {
-                this.ControllerInstance.FWIDSStatsCB -= this.fwIDSStatsCBEventHandler;
                 this.idsStatisticsChanged -= value;
+                if (this.idsStatisticsChanged == null) this.ControllerInstance.FWIDSStatsCB -= this.fwIDSStatsCBEventHandler;
             }
         }
 
@@ -133,13 +133,13 @@ namespace Services.Controllers.Firewall
         {
             add
             {
-                this.ControllerInstance.FWNetworkStatsCB += this.fwNetworkStatsCBEventHandler;
+                if (this.networkStatisticsChanged == null) this.ControllerInstance.FWNetworkStatsCB += this.fwNetworkStatsCBEventHandler;
                 this.networkStatisticsChanged += value;
             }
             remove
             {
-                this.ControllerInstance.FWNetworkStatsCB -= this.fwNetworkStatsCBEventHandler;
                 this.networkStatisticsChanged -= value;
+                if (this.networkStatisticsChanged == null) this.ControllerInstance.FWNetworkStatsCB -= this.fwNetworkStatsCBEventHandler;
             }
         }
 
@@ -147,13 +147,13 @@ namespace Services.Controllers.Firewall
         {
             add
             {
-                this.ControllerInstance.FWPublishingCB += this.fwPublishingCBEventHandler;
+                if (this.publishing == null) this.ControllerInstance.FWPublishingCB += this.fwPublishingCBEventHandler;
                 this.publishing += value;
             }
             remove
             {
-                this.ControllerInstance.FWPublishingCB -= this.fwPublishingCBEventHandler;
                 this.publishing -= value;
+                if (this.publishing == null) this.ControllerInstance.FWPublishingCB -= this.fwPublishingCBEventHandler;
             }
         }
 
@@ -161,13 +161,13 @@ namespace Services.Controllers.Firewall
         {
             add
             {
-                this.ControllerInstance.FWReportingCB += this.fwReportingCBEventHandler;
+                if (this.reporting == null) this.ControllerInstance.FWReportingCB += this.fwReportingCBEventHandler;
                 this.reporting += value;
             }
             remove
             {
-                this.ControllerInstance.FWReportingCB -= this.fwReportingCBEventHandler;
                 this.reporting -= value;
+                if (this.reporting == null) this.ControllerInstance.FWReportingCB -= this.fwReportingCBEventHandler;
             }
         }
 
@@ -175,13 +175,13 @@ namespace Services.Controllers.Firewall
         {
             add
             {
-                this.ControllerInstance.FWStatusChangeCB += this.fwStatusChangeCBEventHandler;
+                if (this.statusChanged == null) this.ControllerInstance.FWStatusChangeCB += this.fwStatusChangeCBEventHandler;
                 this.statusChanged += value;
             }
             remove
             {
-                this.ControllerInstance.FWStatusChangeCB -= this.fwStatusChangeCBEventHandler;
                 this.statusChanged -= value;
+                if (this.statusChanged == null) this.ControllerInstance.FWStatusChangeCB -= this.fwStatusChangeCBEventHandler;
             }
         }
         #endregion
@@ -210,7 +210,18 @@ namespace Services.Controllers.Firewall
                     // keeps that echo from re-reading or notifying.
                     this.canRaiseConfigurationChangedEvent = false;
 
-                    this.ControllerInstance.SetConfig(this.configuration);
+                    try
+                    {
+                        this.ControllerInstance.SetConfig(this.configuration);
+                    }
+                    catch
+                    {
+                        // After a failed set the configuration is read from the engine again on the next
+                        // get, and the next change notification is passed on.
+                        this.configuration = null;
+                        this.canRaiseConfigurationChangedEvent = true;
+                        throw;
+                    }
                 }
             }
         }
@@ -378,9 +389,8 @@ namespace Services.Controllers.Firewall
         [Obfuscation(Exclude = false)]
         private void FWConnectionsCB(string statsXml)
         {
-            // Raised for each connection notification; throws if no handler is attached, like
-            // every callback in this class.
-            connected(this, new Interfaces.Firewall.ConnectionEventArgs(statsXml));
+            // Raised for each connection notification.
+            connected?.Invoke(this, new Interfaces.Firewall.ConnectionEventArgs(statsXml));
         }
 
         [Obfuscation(Exclude = false)]
@@ -391,7 +401,7 @@ namespace Services.Controllers.Firewall
             if (this.canRaiseConfigurationChangedEvent)
             {
                 this.GetConfiguration();
-                this.configurationChanged(this, EventArgs.Empty);
+                this.configurationChanged?.Invoke(this, EventArgs.Empty);
             }
             else this.canRaiseConfigurationChangedEvent = true;
         }
@@ -399,37 +409,37 @@ namespace Services.Controllers.Firewall
         [Obfuscation(Exclude = false)]
         private void FWFilterStatsCB(string statsXml)
         {
-            this.filterStatisticsChanged(this, new Interfaces.Firewall.FilterStatisticsEventArgs(statsXml));
+            this.filterStatisticsChanged?.Invoke(this, new Interfaces.Firewall.FilterStatisticsEventArgs(statsXml));
         }
 
         [Obfuscation(Exclude = false)]
         private void FWIDSStatsCB(string statsXml)
         {
-            this.idsStatisticsChanged(this, new Interfaces.Firewall.IdsStatisticsEventArgs(statsXml));
+            this.idsStatisticsChanged?.Invoke(this, new Interfaces.Firewall.IdsStatisticsEventArgs(statsXml));
         }
 
         [Obfuscation(Exclude = false)]
         private void FWNetworkStatsCB(string statsXml)
         {
-            this.networkStatisticsChanged(this, new Interfaces.Firewall.NetworkStatisticsEventArgs(statsXml));
+            this.networkStatisticsChanged?.Invoke(this, new Interfaces.Firewall.NetworkStatisticsEventArgs(statsXml));
         }
 
         [Obfuscation(Exclude = false)]
         private void FWPublishingCB(string eventXml)
         {
-            this.publishing(this, new Interfaces.Firewall.PublishingEventArgs(eventXml));
+            this.publishing?.Invoke(this, new Interfaces.Firewall.PublishingEventArgs(eventXml));
         }
 
         [Obfuscation(Exclude = false)]
         private void FWReportingCB(string eventXml)
         {
-            this.reporting(this, new Interfaces.Firewall.ReportingEventArgs(eventXml));
+            this.reporting?.Invoke(this, new Interfaces.Firewall.ReportingEventArgs(eventXml));
         }
 
         [Obfuscation(Exclude = false)]
         private void FWStatusChangeCB(NorveLin.SBFirewall_StatusEnum status)
         {
-            this.statusChanged(this, new Interfaces.Firewall.StatusEventArgs((Status)status));
+            this.statusChanged?.Invoke(this, new Interfaces.Firewall.StatusEventArgs((Status)status));
         }
         #endregion
 

@@ -66,7 +66,18 @@ namespace Services.Controllers.LanGuard
                     // Set before SetConfig so that a notification arriving during the call already
                     // sees the suppression flag.
                     canRaiseConfigurationChangedEvent = false;
-                    ControllerInstance.SetConfig(configuration);
+                    try
+                    {
+                        ControllerInstance.SetConfig(configuration);
+                    }
+                    catch
+                    {
+                        // After a failed set the configuration is read from the engine again on the next
+                        // get, and the next change notification is passed on.
+                        configuration = null;
+                        canRaiseConfigurationChangedEvent = true;
+                        throw;
+                    }
                 }
             }
         }
@@ -158,13 +169,13 @@ namespace Services.Controllers.LanGuard
         {
             add
             {
-                ControllerInstance.LanGuardConfigChangeCB += lanGuardConfigChangeCBEventHandler;
+                if (configurationChanged == null) ControllerInstance.LanGuardConfigChangeCB += lanGuardConfigChangeCBEventHandler;
                 configurationChanged += value;
             }
             remove
             {
-                ControllerInstance.LanGuardConfigChangeCB -= lanGuardConfigChangeCBEventHandler;
                 configurationChanged -= value;
+                if (configurationChanged == null) ControllerInstance.LanGuardConfigChangeCB -= lanGuardConfigChangeCBEventHandler;
             }
         }
 
@@ -172,13 +183,13 @@ namespace Services.Controllers.LanGuard
         {
             add
             {
-                ControllerInstance.NewLanGuardState += lanGuardStateChangeCBEventHandler;
+                if (stateChanged == null) ControllerInstance.NewLanGuardState += lanGuardStateChangeCBEventHandler;
                 stateChanged += value;
             }
             remove
             {
-                ControllerInstance.NewLanGuardState -= lanGuardStateChangeCBEventHandler;
                 stateChanged -= value;
+                if (stateChanged == null) ControllerInstance.NewLanGuardState -= lanGuardStateChangeCBEventHandler;
             }
         }
         #endregion
@@ -231,8 +242,7 @@ namespace Services.Controllers.LanGuard
             {
                 GetConfiguration();
 
-                // Raised without a null check, so it throws if nothing has subscribed.
-                configurationChanged(this, EventArgs.Empty);
+                configurationChanged?.Invoke(this, EventArgs.Empty);
             }
             else
             {
@@ -243,8 +253,7 @@ namespace Services.Controllers.LanGuard
         [Obfuscation(Exclude = false)]
         private void LanGuardStateChangeCB(SBLanGuard_StateEnum scannerState, sbyte rebootRequired)
         {
-            // Raised without a null check, so it throws if nothing has subscribed.
-            stateChanged(this, new StateEventArgs((State)scannerState, rebootRequired));
+            stateChanged?.Invoke(this, new StateEventArgs((State)scannerState, rebootRequired));
         }
 
         [Obfuscation(Exclude = false)]

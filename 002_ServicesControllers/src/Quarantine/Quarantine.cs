@@ -55,13 +55,13 @@ namespace Services.Controllers.Quarantine
         {
             add
             {
-                ControllerInstance.QuarantineStateChangeCB += quarantineStateChangeCBEventHandler;
+                if (stateChanged == null) ControllerInstance.QuarantineStateChangeCB += quarantineStateChangeCBEventHandler;
                 stateChanged += value;
             }
             remove
             {
-                ControllerInstance.QuarantineStateChangeCB -= quarantineStateChangeCBEventHandler;
                 stateChanged -= value;
+                if (stateChanged == null) ControllerInstance.QuarantineStateChangeCB -= quarantineStateChangeCBEventHandler;
             }
         }
 
@@ -123,8 +123,7 @@ namespace Services.Controllers.Quarantine
         [Obfuscation(Exclude = false)]
         private void QuarantineStateChangeCB(string quarantineId, SBQuarantine_ActionEnum status, SBQuarantine_CleanerEnum result)
         {
-            // Raised without a null check, so it throws if nothing has subscribed.
-            stateChanged(this, new StateEventArgs(quarantineId, (DataModel.Controllers.Quarantine.Action)status, (CleanerResult)result));
+            stateChanged?.Invoke(this, new StateEventArgs(quarantineId, (DataModel.Controllers.Quarantine.Action)status, (CleanerResult)result));
         }
 
         #endregion

@@ -63,7 +63,18 @@ namespace Services.Controllers.Registration
                     // Set before SetConfig so that a notification arriving during the call already
                     // sees the flag.
                     canRaiseConfigurationChangedEvent = false;
-                    ControllerInstance.SetConfig(configuration);
+                    try
+                    {
+                        ControllerInstance.SetConfig(configuration);
+                    }
+                    catch
+                    {
+                        // After a failed set the configuration is read from the engine again on the next
+                        // get, and the next change notification is passed on.
+                        configuration = null;
+                        canRaiseConfigurationChangedEvent = true;
+                        throw;
+                    }
                 }
             }
         }
@@ -98,13 +109,13 @@ namespace Services.Controllers.Registration
         {
             add
             {
-                ControllerInstance.ConfigChangeCB += configChangeCBEventHandler;
+                if (configurationChanged == null) ControllerInstance.ConfigChangeCB += configChangeCBEventHandler;
                 configurationChanged += value;
             }
             remove
             {
-                ControllerInstance.ConfigChangeCB -= configChangeCBEventHandler;
                 configurationChanged -= value;
+                if (configurationChanged == null) ControllerInstance.ConfigChangeCB -= configChangeCBEventHandler;
             }
         }
 
@@ -112,13 +123,13 @@ namespace Services.Controllers.Registration
         {
             add
             {
-                ControllerInstance.RegistrationCodeStatusChangeCB += registrationCodeStatusChangeCBEventHandler;
+                if (registrationCodeStatusChanged == null) ControllerInstance.RegistrationCodeStatusChangeCB += registrationCodeStatusChangeCBEventHandler;
                 registrationCodeStatusChanged += value;
             }
             remove
             {
-                ControllerInstance.RegistrationCodeStatusChangeCB -= registrationCodeStatusChangeCBEventHandler;
                 registrationCodeStatusChanged -= value;
+                if (registrationCodeStatusChanged == null) ControllerInstance.RegistrationCodeStatusChangeCB -= registrationCodeStatusChangeCBEventHandler;
             }
         }
         #endregion
@@ -155,8 +166,7 @@ namespace Services.Controllers.Registration
             {
                 GetConfiguration();
 
-                // Raised without a null check, so it throws if nothing has subscribed.
-                configurationChanged(this, EventArgs.Empty);
+                configurationChanged?.Invoke(this, EventArgs.Empty);
             }
             else
             {
@@ -167,8 +177,7 @@ namespace Services.Controllers.Registration
         [Obfuscation(Exclude = false)]
         private void RegistrationCodeStatusChangeCB(SBRegistration_StatusEnum registrationCodeStatus)
         {
-            // Raised without a null check, so it throws if nothing has subscribed.
-            registrationCodeStatusChanged(this, new RegistrationCodeStatusEventArgs((DataModel.Controllers.Registration.Status)registrationCodeStatus));
+            registrationCodeStatusChanged?.Invoke(this, new RegistrationCodeStatusEventArgs((DataModel.Controllers.Registration.Status)registrationCodeStatus));
         }
 
         [Obfuscation(Exclude = false)]

@@ -89,7 +89,18 @@ namespace Services.Controllers.ScanControl
                     // Set before SetConfig so that a notification arriving during the call already
                     // sees the flag.
                     canRaiseConfigurationChangedEvent = false;
-                    ControllerInstance.SetConfig(configuration);
+                    try
+                    {
+                        ControllerInstance.SetConfig(configuration);
+                    }
+                    catch
+                    {
+                        // After a failed set the configuration is read from the engine again on the next
+                        // get, and the next change notification is passed on.
+                        configuration = null;
+                        canRaiseConfigurationChangedEvent = true;
+                        throw;
+                    }
                 }
             }
         }
@@ -180,15 +191,15 @@ namespace Services.Controllers.ScanControl
         {
             add
             {
-                // The service event is attached again on every add and detached on every remove,
-                // so attachments follow the subscriber count one for one.
-                ControllerInstance.CleanerProgressCB += cleanerProgressCBEventHandler;
+                // The service event is attached for the first subscriber and detached after the
+                // last, so each notification reaches every subscriber once.
+                if (cleanerProgressChanged == null) ControllerInstance.CleanerProgressCB += cleanerProgressCBEventHandler;
                 cleanerProgressChanged += value;
             }
             remove
             {
-                ControllerInstance.CleanerProgressCB -= cleanerProgressCBEventHandler;
                 cleanerProgressChanged -= value;
+                if (cleanerProgressChanged == null) ControllerInstance.CleanerProgressCB -= cleanerProgressCBEventHandler;
             }
         }
 
@@ -196,13 +207,13 @@ namespace Services.Controllers.ScanControl
         {
             add
             {
-                ControllerInstance.ScanControlConfigChangeCB += scanControlConfigChangeCBEventHandler;
+                if (configurationChanged == null) ControllerInstance.ScanControlConfigChangeCB += scanControlConfigChangeCBEventHandler;
                 configurationChanged += value;
             }
             remove
             {
-                ControllerInstance.ScanControlConfigChangeCB -= scanControlConfigChangeCBEventHandler;
                 configurationChanged -= value;
+                if (configurationChanged == null) ControllerInstance.ScanControlConfigChangeCB -= scanControlConfigChangeCBEventHandler;
             }
         }
 
@@ -210,13 +221,13 @@ namespace Services.Controllers.ScanControl
         {
             add
             {
-                ControllerInstance.ScanProgressDetailsCB_Ex += scanProgressDetailsCbExEventHandler;
+                if (scanProgressChanged == null) ControllerInstance.ScanProgressDetailsCB_Ex += scanProgressDetailsCbExEventHandler;
                 scanProgressChanged += value;
             }
             remove
             {
-                ControllerInstance.ScanProgressDetailsCB_Ex -= scanProgressDetailsCbExEventHandler;
                 scanProgressChanged -= value;
+                if (scanProgressChanged == null) ControllerInstance.ScanProgressDetailsCB_Ex -= scanProgressDetailsCbExEventHandler;
             }
         }
 
@@ -224,13 +235,13 @@ namespace Services.Controllers.ScanControl
         {
             add
             {
-                ControllerInstance.ScanProgressStateCB += scanProgressStateCBEventHandler;
+                if (scanProgressStateChanged == null) ControllerInstance.ScanProgressStateCB += scanProgressStateCBEventHandler;
                 scanProgressStateChanged += value;
             }
             remove
             {
-                ControllerInstance.ScanProgressStateCB -= scanProgressStateCBEventHandler;
                 scanProgressStateChanged -= value;
+                if (scanProgressStateChanged == null) ControllerInstance.ScanProgressStateCB -= scanProgressStateCBEventHandler;
             }
         }
 
@@ -317,8 +328,7 @@ namespace Services.Controllers.ScanControl
         [Obfuscation(Exclude = false)]
         private void CleanerProgressCB(uint threatId, String threatName, SBThreatDefinitions_TraceEnum traceType, String itemData, uint percentComplete)
         {
-            // Raised without a null check, so it throws if nothing has subscribed.
-            cleanerProgressChanged(this, new CleanerProgressChangedEventArgs(threatId, threatName, (DataModel.Controllers.ThreatDefinition.Trace)traceType, itemData, percentComplete));
+            cleanerProgressChanged?.Invoke(this, new CleanerProgressChangedEventArgs(threatId, threatName, (DataModel.Controllers.ThreatDefinition.Trace)traceType, itemData, percentComplete));
         }
 
         [Obfuscation(Exclude = false)]
@@ -330,7 +340,7 @@ namespace Services.Controllers.ScanControl
             {
                 GetConfiguration();
 
-                configurationChanged(this, EventArgs.Empty);
+                configurationChanged?.Invoke(this, EventArgs.Empty);
 
             }
             else
@@ -347,7 +357,7 @@ namespace Services.Controllers.ScanControl
         {
             // The service delivers previous-scan time before current-scan time; the arguments are
             // built in the opposite order, current time then previous.
-            scanProgressChanged(this, new ScanProgressChangedEventArgs((State)scannerState, (DataModel.Controllers.ScanControl.Trace)traceType, foundThreatName, itemData, category, threatId,
+            scanProgressChanged?.Invoke(this, new ScanProgressChangedEventArgs((State)scannerState, (DataModel.Controllers.ScanControl.Trace)traceType, foundThreatName, itemData, category, threatId,
                 numScanned, numFound, processCountScanned, processRisksFound, registryCountScanned, registryRisksFound, fileCountScanned, fileRisksFound,
                 cookieCountScanned, cookieRisksFound, traceCountThisScan, totalTimeCurrentScanSeconds, totalTimePreviousScanSeconds));
         }
@@ -363,7 +373,7 @@ namespace Services.Controllers.ScanControl
 
                 // The reboot flag is passed on as the raw sbyte, unlike the ScanState property,
                 // which turns it into a bool.
-                scanProgressStateChanged(this, new ScanProgressStateChangedEventArgs((State)scannerState, rebootRequired));
+                scanProgressStateChanged?.Invoke(this, new ScanProgressStateChangedEventArgs((State)scannerState, rebootRequired));
             }
         }
 

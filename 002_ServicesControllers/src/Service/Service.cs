@@ -29,13 +29,13 @@ namespace Services.Controllers.Service
         {
             add
             {
-                ControllerInstance.PrivateConfigChangeCB += privateConfigChangeCBEventHandler;
+                if (privateConfigChanged == null) ControllerInstance.PrivateConfigChangeCB += privateConfigChangeCBEventHandler;
                 privateConfigChanged += value;
             }
             remove
             {
-                ControllerInstance.PrivateConfigChangeCB -= privateConfigChangeCBEventHandler;
                 privateConfigChanged -= value;
+                if (privateConfigChanged == null) ControllerInstance.PrivateConfigChangeCB -= privateConfigChangeCBEventHandler;
             }
         }
 
@@ -58,7 +58,7 @@ namespace Services.Controllers.Service
         [Obfuscation(Exclude = false)]
         private void PrivateConfigChangeCB(string fileName)
         {
-            privateConfigChanged(this, new PrivateConfigChangedEventArgs(fileName));
+            privateConfigChanged?.Invoke(this, new PrivateConfigChangedEventArgs(fileName));
         }
 
         #endregion

@@ -145,7 +145,7 @@ namespace Infrastructure.UserInterface.Utils
 				NativeMethods.SetForegroundWindow(windowHandle);
 				
 				// make the title bar blink, telling the user - hey there is something here
-				NativeMethods.FlashWindow(windowHandle, false);
+				NativeMethods.FlashWindow(windowHandle, true);
 
 				// returne the WS_POPUPWINDOW window back behind any foreground windows
 				NativeMethods.SetForegroundWindow(System.IntPtr.Zero);

@@ -23,12 +23,8 @@ namespace DataModel.Controllers.ScanControl {
         FirewallIdsEvents = 14, /// Get ids events 
         FirewallAdpeEvents = 15, /// Get advanced port events.
         FirewallPupEvents = 16,
-        /// <summary>
-        /// FirewallChgEvents and LanGuardEvents share the value 17, so converting the number 17
-        /// back to a name cannot tell them apart.
-        /// </summary>
         FirewallChgEvents = 17,
         /// <summary>Get the count for accounting purpose as it was for the latest 24 hours in LAN GUard.</summary>
-        LanGuardEvents = 17
+        LanGuardEvents = 18
     }
 }

@@ -62,13 +62,13 @@ namespace Services.Controllers.Firewall.Hips
         {
             add
             {
-                this.ControllerInstance.HIPSConfigChangeCB += this.hipsConfigChangeCBEventHandler;
+                if (this.configurationChanged == null) this.ControllerInstance.HIPSConfigChangeCB += this.hipsConfigChangeCBEventHandler;
                 this.configurationChanged += value;
             }
             remove
             {
-                this.ControllerInstance.HIPSConfigChangeCB -= this.hipsConfigChangeCBEventHandler;
                 this.configurationChanged -= value;
+                if (this.configurationChanged == null) this.ControllerInstance.HIPSConfigChangeCB -= this.hipsConfigChangeCBEventHandler;
             }
         }
 
@@ -76,13 +76,13 @@ namespace Services.Controllers.Firewall.Hips
         {
             add
             {
-                this.ControllerInstance.HIPSPublishingCB += this.hipsPublishingCBEventHandler;
+                if (this.publishing == null) this.ControllerInstance.HIPSPublishingCB += this.hipsPublishingCBEventHandler;
                 this.publishing += value;
             }
             remove
             {
-                this.ControllerInstance.HIPSPublishingCB -= this.hipsPublishingCBEventHandler;
                 this.publishing -= value;
+                if (this.publishing == null) this.ControllerInstance.HIPSPublishingCB -= this.hipsPublishingCBEventHandler;
             }
         }
 
@@ -90,13 +90,13 @@ namespace Services.Controllers.Firewall.Hips
         {
             add
             {
-                this.ControllerInstance.HIPSReportingCB += this.hipsReportingCBEventHandler;
+                if (this.reporting == null) this.ControllerInstance.HIPSReportingCB += this.hipsReportingCBEventHandler;
                 this.reporting += value;
             }
             remove
             {
-                this.ControllerInstance.HIPSReportingCB -= this.hipsReportingCBEventHandler;
                 this.reporting -= value;
+                if (this.reporting == null) this.ControllerInstance.HIPSReportingCB -= this.hipsReportingCBEventHandler;
             }
         }
 
@@ -104,13 +104,13 @@ namespace Services.Controllers.Firewall.Hips
         {
             add
             {
-                this.ControllerInstance.HIPSStateChangeCB += this.hipsStateChangeCBEventHandler;
+                if (this.stateChanged == null) this.ControllerInstance.HIPSStateChangeCB += this.hipsStateChangeCBEventHandler;
                 this.stateChanged += value;
             }
             remove
             {
-                this.ControllerInstance.HIPSStateChangeCB -= this.hipsStateChangeCBEventHandler;
                 this.stateChanged -= value;
+                if (this.stateChanged == null) this.ControllerInstance.HIPSStateChangeCB -= this.hipsStateChangeCBEventHandler;
             }
         }
 
@@ -118,13 +118,13 @@ namespace Services.Controllers.Firewall.Hips
         {
             add
             {
-                this.ControllerInstance.HIPSStatsChangeCB += this.hipsStatsChangeCBEventHandler;
+                if (this.statisticsChanged == null) this.ControllerInstance.HIPSStatsChangeCB += this.hipsStatsChangeCBEventHandler;
                 this.statisticsChanged += value;
             }
             remove
             {
-                this.ControllerInstance.HIPSStatsChangeCB -= this.hipsStatsChangeCBEventHandler;
                 this.statisticsChanged -= value;
+                if (this.statisticsChanged == null) this.ControllerInstance.HIPSStatsChangeCB -= this.hipsStatsChangeCBEventHandler;
             }
         }
         #endregion
@@ -152,7 +152,18 @@ namespace Services.Controllers.Firewall.Hips
                     // reload and the event.
                     this.canRaiseConfigurationChangedEvent = false;
 
-                    this.ControllerInstance.SetConfig(this.configuration);
+                    try
+                    {
+                        this.ControllerInstance.SetConfig(this.configuration);
+                    }
+                    catch
+                    {
+                        // After a failed set the configuration is read from the engine again on the next
+                        // get, and the next change notification is passed on.
+                        this.configuration = null;
+                        this.canRaiseConfigurationChangedEvent = true;
+                        throw;
+                    }
                 }
             }
         }
@@ -199,7 +210,7 @@ namespace Services.Controllers.Firewall.Hips
             if (this.canRaiseConfigurationChangedEvent)
             {
                 this.GetConfiguration();
-                configurationChanged(this, EventArgs.Empty);
+                configurationChanged?.Invoke(this, EventArgs.Empty);
             }
             else this.canRaiseConfigurationChangedEvent = true;
         }
@@ -207,27 +218,26 @@ namespace Services.Controllers.Firewall.Hips
         [Obfuscation(Exclude = false)]
         private void HIPSPublishingCB(string eventXml)
         {
-            this.publishing(this, new Interfaces.Firewall.Hips.PublishingEventArgs(eventXml));
+            this.publishing?.Invoke(this, new Interfaces.Firewall.Hips.PublishingEventArgs(eventXml));
         }
 
         [Obfuscation(Exclude = false)]
         private void HIPSReportingCB(string eventXml)
         {
-            this.reporting(this, new Interfaces.Firewall.Hips.ReportingEventArgs(eventXml));
+            this.reporting?.Invoke(this, new Interfaces.Firewall.Hips.ReportingEventArgs(eventXml));
         }
 
         [Obfuscation(Exclude = false)]
         private void HIPSStateChangeCB(NorveLin.SBHIPS_StateEnum state)
         {
-            this.stateChanged(this, new Interfaces.Firewall.Hips.StateEventArgs((DataModel.Controllers.Firewall.Hips.State)state));
+            this.stateChanged?.Invoke(this, new Interfaces.Firewall.Hips.StateEventArgs((DataModel.Controllers.Firewall.Hips.State)state));
         }
 
         [Obfuscation(Exclude = false)]
         private void HIPSStatsChangeCB()
         {
-            // Carries no data; listeners must query for new statistics, and having no subscriber
-            // throws here.
-            this.statisticsChanged(this, EventArgs.Empty);
+            // Carries no data; listeners must query for new statistics.
+            this.statisticsChanged?.Invoke(this, EventArgs.Empty);
         }
         #endregion
 

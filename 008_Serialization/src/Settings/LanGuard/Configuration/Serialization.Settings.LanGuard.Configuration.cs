@@ -34,15 +34,11 @@ namespace Serialization.Settings.LanGuard.Configuration
         [XmlAttribute()]
         public Int32 MissedScanDelayIntervalMinutes { get; set; }
 
-        /// <summary>
-        /// This property is a Boolean, so the attribute must read true or false, despite the
-        /// DateTime in its name.
-        /// </summary>
         [XmlAttribute()]
-        public Boolean NextScheduledRemediationDateTime { get; set; } 
+        public DateTime NextScheduledRemediationDateTime { get; set; } 
             
         [XmlAttribute()]
-        public Boolean NextScheduledScanDateTime { get; set; }
+        public DateTime NextScheduledScanDateTime { get; set; }
 
         /// <summary>
         /// Without an attribute, ProxySettings is written as a child element named after the
