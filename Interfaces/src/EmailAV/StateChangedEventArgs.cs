@@ -9,7 +9,7 @@ namespace Interfaces.EmailAV
         /// <summary>Constructor for the State changed events.</summary>
         public StateChangedEventArgs(State state)
         {
-            // The state is stored unchanged; State is declared in another part of this class.
+            // The state is stored unchanged.
             State = state;
         }
 

@@ -10,8 +10,7 @@ namespace Interfaces.Firewall
         /// <param name = "status">The current status.</param>
         public StatusEventArgs( Status status )
         {
-            // The status is stored unchanged; the Status property is declared in another part of
-            // this partial class.
+            // The status is stored unchanged.
             Status = status;
         }
 

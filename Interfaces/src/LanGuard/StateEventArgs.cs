@@ -11,8 +11,7 @@ namespace Interfaces.LanGuard
         /// <param name = "rebootRequired">Nonzero if a reboot is required.</param>
         public StateEventArgs(State scannerState, sbyte rebootRequired)
         {
-            // The scanner state is stored unchanged; ScannerState is declared in another part of
-            // this partial class.
+            // The scanner state is stored unchanged.
             ScannerState = scannerState;
             // The raw sbyte is kept rather than turned into a bool, so any nonzero value,
             // including a negative one, means a reboot is required.

@@ -10,8 +10,7 @@ namespace Interfaces.Registration
         /// <param name = "registrationCodeStatus">The status of the RegistrationCode.</param>
         public RegistrationCodeStatusEventArgs(Status registrationCodeStatus)
         {
-            // The status is stored unchanged; RegistrationCodeStatus is declared in another part
-            // of this partial class.
+            // The status is stored unchanged.
             RegistrationCodeStatus = registrationCodeStatus;
         }
 

@@ -10,8 +10,7 @@ namespace Interfaces.Service
         /// <param name = "state">The new state of the service.</param>
         public ServiceStateChangedEventArgs(State state)
         {
-            // The new service state is stored unchanged; State is declared in another part of this
-            // partial class.
+            // The new service state is stored unchanged.
             State = state;
         }
 

@@ -10,8 +10,7 @@ namespace Interfaces.Firewall.Hips
         /// <param name = "state">Value representing the current state.</param>
         public StateEventArgs( State state )
         {
-            // The state is stored unchanged; State is declared in another part of this partial
-            // class.
+            // The state is stored unchanged.
             State = state;
         }
 
