@@ -13,12 +13,10 @@ namespace Serialization.Scan
         /// <summary>
         /// if true scan all drives.
         /// </summary>
-        /// <value><c>true</c> if [scan all local drivers]; otherwise, <c>false</c>.</value>
+        /// <value><c>true</c> if [scan all local drives]; otherwise, <c>false</c>.</value>
         [XmlAttribute("scanAllLocalDrives")]
-        public bool ScanAllLocalDrivers
+        public bool ScanAllLocalDrives
         {
-            // The attribute is "scanAllLocalDrives" while the property says "Drivers". The
-            // attribute name is the one that matters for stored XML.
             get;
             set;
         }

@@ -135,15 +135,11 @@ namespace Serialization.Settings.Firewall.Configuraion
     }
 
 
-    /// <summary>
-    /// The class name has a doubled p. Renaming it does not change the XML, because the XmlType
-    /// attribute fixes the element name.
-    /// </summary>
     [Serializable]
     [XmlType("AppRules")]
-    public sealed class AppplicationRuleList
+    public sealed class ApplicationRuleList
     {
-        public AppplicationRuleList()
+        public ApplicationRuleList()
         {
         }
 
@@ -625,7 +621,7 @@ namespace Serialization.Settings.Firewall.Configuraion
         public NetworkRuleList NetworkRules { get; set; }
 
         [XmlElement("AppRules")]
-        public AppplicationRuleList ApplicationRules { get; set; }
+        public ApplicationRuleList ApplicationRules { get; set; }
 
         [XmlElement("FilterRules")]
         public FilterRuleList FilterRules { get; set; }
