@@ -197,10 +197,10 @@ namespace Services.Controllers.EmailAV
         {
             get
             {
-                string testMessage;
-                this.ControllerInstance.GetUndeliveredBodyText(out testMessage);
+                string undeliveredBodyText;
+                this.ControllerInstance.GetUndeliveredBodyText(out undeliveredBodyText);
 
-                return testMessage;
+                return undeliveredBodyText;
             }
         }
 
@@ -208,10 +208,10 @@ namespace Services.Controllers.EmailAV
         {
             get
             {
-                string testMessagePrefix;
-                this.ControllerInstance.GetUndeliveredSubjectPrefix(out testMessagePrefix);
+                string undeliveredSubjectPrefix;
+                this.ControllerInstance.GetUndeliveredSubjectPrefix(out undeliveredSubjectPrefix);
 
-                return testMessagePrefix;
+                return undeliveredSubjectPrefix;
             }
         }
 
