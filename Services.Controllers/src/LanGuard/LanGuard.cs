@@ -146,17 +146,17 @@ namespace Services.Controllers.LanGuard
             {
                 sbyte isEnabled;
                 NorveLin.AutomaticUpdatesNotificationLevel notificationLevel;
-                sbyte installDay;
-                sbyte installTime;
-                NorveLin.AutomaticUpdatesScheduledInstallationDay installDayOfWeek;
-                int noAutoRestart;
-                ControllerInstance.GetWindowsUpdateSettings(out isEnabled, out notificationLevel, out installDay, out installTime, out installDayOfWeek, out noAutoRestart);
-                return new WindowsUpdateSettings(isEnabled, (DataModel.Controllers.LanGuard.AutomaticUpdatesNotificationLevel)notificationLevel, installDay, installTime, (DataModel.Controllers.LanGuard.AutomaticUpdatesScheduledInstallationDay)installDayOfWeek, noAutoRestart);
+                sbyte readOnly;
+                sbyte required;
+                NorveLin.AutomaticUpdatesScheduledInstallationDay installDay;
+                int installTime;
+                ControllerInstance.GetWindowsUpdateSettings(out isEnabled, out notificationLevel, out readOnly, out required, out installDay, out installTime);
+                return new WindowsUpdateSettings(isEnabled, (DataModel.Controllers.LanGuard.AutomaticUpdatesNotificationLevel)notificationLevel, readOnly, required, (DataModel.Controllers.LanGuard.AutomaticUpdatesScheduledInstallationDay)installDay, installTime);
             }
             set
             {
                 // Only enabled, notification level, install day and install time are sent; the
-                // day-of-week and no-auto-restart values read by the getter are not written back.
+                // read-only and required flags read by the getter are not written back.
                 ControllerInstance.SetWindowsUpdateSettings((sbyte)(value.IsEnabled ? 1 : 0), (NorveLin.AutomaticUpdatesNotificationLevel)value.NotificationLevel, (NorveLin.AutomaticUpdatesScheduledInstallationDay)value.InstallDay, value.InstallTime);
             }
         }
