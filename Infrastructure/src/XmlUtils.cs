@@ -38,12 +38,12 @@ namespace Infrastructure
         {
             // FileShare.ReadWrite lets the file be read while another handle has it open for
             // writing.
-            using( var xmlReader = new FileStream( fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite ) )
+            using( var readerStream = new FileStream( fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite ) )
             {
                 var xml = new XmlDocument();
                 xml.XmlResolver = null;
-                xml.Load( xmlReader );
-                xmlReader.Close();
+                xml.Load( readerStream );
+                readerStream.Close();
                 // The whole file is parsed into memory first, then its re-serialized text is
                 // deserialized.
                 return XmlUtils.Deserialize<T>( xml.OuterXml );
@@ -63,8 +63,8 @@ namespace Infrastructure
             {
                 // Must use the same UTF-16 encoding that Serialize produces, or the bytes would
                 // not match the declared encoding.
-                byte[] scriptBytes = System.Text.Encoding.Unicode.GetBytes( source );
-                memStream.Write( scriptBytes, 0, scriptBytes.Length );    
+                byte[] sourceBytes = System.Text.Encoding.Unicode.GetBytes( source );
+                memStream.Write( sourceBytes, 0, sourceBytes.Length );    
                 // Rewind after writing, otherwise the reader would start at the end and see no
                 // data.
                 memStream.Seek( 0, SeekOrigin.Begin );
