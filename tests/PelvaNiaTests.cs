@@ -29,9 +29,10 @@ public sealed class RevocationLast : ITestCaseOrderer
 }
 
 /// <summary>
-/// The plug-in's settings (010), sign-in (009) and the scan (011-013). The settings, the sign-in provider and
-/// the service are one per process: each test stores the settings it needs as another client would, and the
-/// signed-in user's token is saved before the provider is first built.
+/// The plug-in's settings (PelvaNia.Configuration), sign-in (PelvaNia.Authentication) and the scan
+/// (PelvaNia.Plugins, PelvaNia.Scanner.*). The settings, the sign-in provider and the service are one per
+/// process: each test stores the settings it needs as another client would, and the signed-in user's token
+/// is saved before the provider is first built.
 /// </summary>
 [Collection("AV service")]
 [TestCaseOrderer("RevocationLast", "Security.Tests")]
