@@ -8,7 +8,7 @@ namespace Services.Controllers.Firewall
 {
     /// <summary>
     /// Singleton front end for the firewall and its intrusion detection; engine notifications are
-    /// raised as events that each need a subscriber.
+    /// raised as events.
     /// </summary>
     public sealed class Firewall
         : ControllerWrapper<Firewall, NorveLin.SBFirewallClass,
