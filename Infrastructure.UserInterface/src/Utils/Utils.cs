@@ -48,10 +48,10 @@ namespace Infrastructure.UserInterface.Utils
 
 			// Invoke blocks until the dialog closes, so returnResult is assigned before it is
 			// read.
-			Application.Current.Dispatcher.Invoke((Action)(() =>
+			Application.Current.Dispatcher.Invoke(() =>
 			{
 				returnResult = Utils.ShowDialog<T>(Application.Current.MainWindow, title);
-			}), DispatcherPriority.Send);
+			}, DispatcherPriority.Send);
 
 			return returnResult;
 		}
