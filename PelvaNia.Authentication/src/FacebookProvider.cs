@@ -900,7 +900,7 @@ namespace PelvaNia.Authentication
             var watch = new Stopwatch();
             watch.Start();
 
-            var debugResult = (fb as FacebookClient).Get("debug_token", new
+            var debugResult = fb.Get("debug_token", new
             {
               input_token = AccessToken,
               access_token = ApplicationAccessToken,
