@@ -465,22 +465,22 @@ namespace PelvaNia.Authentication
     [Obfuscation(Exclude = false)]
     private static void DeleteCookies()
     {
-      DeleteCookiesByParam(Resources.RedirectUrl);
-      DeleteCookiesByParam(Resources.OAuthCookie);
-      DeleteCookiesByParam(Resources.LoginCookie);
-      DeleteCookiesByParam(Resources.DesktopCookie);
-      DeleteCookiesByParam(GetLoginUri().AbsoluteUri);
+      DeleteCookiesForUrl(Resources.RedirectUrl);
+      DeleteCookiesForUrl(Resources.OAuthCookie);
+      DeleteCookiesForUrl(Resources.LoginCookie);
+      DeleteCookiesForUrl(Resources.DesktopCookie);
+      DeleteCookiesForUrl(GetLoginUri().AbsoluteUri);
     }
 
     [Obfuscation(Exclude = false)]
-    private static void DeleteCookiesByParam(string param)
+    private static void DeleteCookiesForUrl(string url)
     {
       // The URI is built outside the try block, so a malformed string throws to the caller instead
       // of being logged.
-      var redirectUri = new Uri(param);
+      var uri = new Uri(url);
       try
       {
-        string cookiesString = System.Windows.Application.GetCookie(redirectUri);
+        string cookiesString = System.Windows.Application.GetCookie(uri);
         if (!string.IsNullOrEmpty(cookiesString))
         {
           // The header is "name=value; name2=value2". Only the name before the first '=' is kept
@@ -492,7 +492,7 @@ namespace PelvaNia.Authentication
             // so we need to filter them out. Otherwise IE9 will throw script exception
             if (cookie.IndexOf('=') > 0)
             {
-              DeleteCookie(cookie.Substring(0, cookie.IndexOf('=')).Trim(), redirectUri);
+              DeleteCookie(cookie.Substring(0, cookie.IndexOf('=')).Trim(), uri);
             }
           }
         }
