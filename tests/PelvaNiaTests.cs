@@ -29,7 +29,8 @@ public sealed class RevocationLast : ITestCaseOrderer
 }
 
 /// <summary>
-/// The plug-in's settings (010), sign-in (009) and the scan (011-013). The settings, the sign-in provider and
+/// The plug-in's settings (PelvaNia.Configuration), sign-in (PelvaNia.Authentication) and the scan
+/// (PelvaNia.Plugins, PelvaNia.Scanner.*). The settings, the sign-in provider and
 /// the service are one per process: each test stores the settings it needs as another client would, and the
 /// signed-in user's token is saved before the provider is first built.
 /// </summary>
