@@ -33,9 +33,9 @@ namespace NorveLin {
             }
         }
         
-        public void WebFilterStateChangeCB(SBWF_StatusEnum a) {
+        public void WebFilterStateChangeCB(SBWF_StatusEnum WFStatus) {
             if ((this.m_WebFilterStateChangeCBDelegate != null)) {
-                this.m_WebFilterStateChangeCBDelegate(a);
+                this.m_WebFilterStateChangeCBDelegate(WFStatus);
             }
         }
         
@@ -43,21 +43,21 @@ namespace NorveLin {
         /// The string is passed to the handler unchanged; null or empty values are not filtered
         /// here.
         /// </summary>
-        public void WebFilterStatsCB(string a) {
+        public void WebFilterStatsCB(string StatsXml) {
             if ((this.m_WebFilterStatsCBDelegate != null)) {
-                this.m_WebFilterStatsCBDelegate(a);
+                this.m_WebFilterStatsCBDelegate(StatsXml);
             }
         }
         
-        public void WebFilterPublishingCB(string a) {
+        public void WebFilterPublishingCB(string WFEventXML) {
             if ((this.m_WebFilterPublishingCBDelegate != null)) {
-                this.m_WebFilterPublishingCBDelegate(a);
+                this.m_WebFilterPublishingCBDelegate(WFEventXML);
             }
         }
         
-        public void WebFilterReportingCB(string a) {
+        public void WebFilterReportingCB(string WFEventXML) {
             if ((this.m_WebFilterReportingCBDelegate != null)) {
-                this.m_WebFilterReportingCBDelegate(a);
+                this.m_WebFilterReportingCBDelegate(WFEventXML);
             }
         }
         
@@ -95,30 +95,30 @@ namespace NorveLin {
         
         public int m_dwCookie;
         
-        public void APPublishingCB(string a) {
+        public void APPublishingCB(string APEventXML) {
             if ((this.m_APPublishingCBDelegate != null)) {
-                this.m_APPublishingCBDelegate(a);
+                this.m_APPublishingCBDelegate(APEventXML);
             }
         }
         
-        public void APReportingCB(string a) {
+        public void APReportingCB(string APEventXML) {
             if ((this.m_APReportingCBDelegate != null)) {
-                this.m_APReportingCBDelegate(a);
+                this.m_APReportingCBDelegate(APEventXML);
             }
         }
         
         /// <summary>
         /// State and status arrive as separate enum types and go to separate handlers.
         /// </summary>
-        public void APStateChangeCB(SBActiveProtection_StateEnum a) {
+        public void APStateChangeCB(SBActiveProtection_StateEnum APState) {
             if ((this.m_APStateChangeCBDelegate != null)) {
-                this.m_APStateChangeCBDelegate(a);
+                this.m_APStateChangeCBDelegate(APState);
             }
         }
         
-        public void APStatusChangeCB(SBActiveProtection_StatusEnum a) {
+        public void APStatusChangeCB(SBActiveProtection_StatusEnum APStatus) {
             if ((this.m_APStatusChangeCBDelegate != null)) {
-                this.m_APStatusChangeCBDelegate(a);
+                this.m_APStatusChangeCBDelegate(APStatus);
             }
         }
         

@@ -46,49 +46,49 @@ namespace NorveLin
         /// <summary>
         /// The status value is passed through unchanged; no range check is made on the enum.
         /// </summary>
-        public void FWStatusChangeCB(SBFirewall_StatusEnum a)
+        public void FWStatusChangeCB(SBFirewall_StatusEnum FWStatus)
         {
             if (m_FWStatusChangeCBDelegate != null)
-                m_FWStatusChangeCBDelegate(a);
+                m_FWStatusChangeCBDelegate(FWStatus);
         }
 
         /// <summary>
         /// Each string callback forwards its argument as received, including null or empty.
         /// </summary>
-        public void FWPublishingCB(string a)
+        public void FWPublishingCB(string FWEventXML)
         {
             if (m_FWPublishingCBDelegate != null)
-                m_FWPublishingCBDelegate(a);
+                m_FWPublishingCBDelegate(FWEventXML);
         }
 
-        public void FWReportingCB(string a)
+        public void FWReportingCB(string FWEventXML)
         {
             if (m_FWReportingCBDelegate != null)
-                m_FWReportingCBDelegate(a);
+                m_FWReportingCBDelegate(FWEventXML);
         }
 
-        public void FWNetworkStatsCB(string a)
+        public void FWNetworkStatsCB(string StatsXml)
         {
             if (m_FWNetworkStatsCBDelegate != null)
-                m_FWNetworkStatsCBDelegate(a);
+                m_FWNetworkStatsCBDelegate(StatsXml);
         }
 
-        public void FWIDSStatsCB(string a)
+        public void FWIDSStatsCB(string StatsXml)
         {
             if (m_FWIDSStatsCBDelegate != null)
-                m_FWIDSStatsCBDelegate(a);
+                m_FWIDSStatsCBDelegate(StatsXml);
         }
 
-        public void FWFilterStatsCB(string a)
+        public void FWFilterStatsCB(string StatsXml)
         {
             if (m_FWFilterStatsCBDelegate != null)
-                m_FWFilterStatsCBDelegate(a);
+                m_FWFilterStatsCBDelegate(StatsXml);
         }
 
-        public void FWConnectionsCB(string a)
+        public void FWConnectionsCB(string StatsXml)
         {
             if (m_FWConnectionsCBDelegate != null)
-                m_FWConnectionsCBDelegate(a);
+                m_FWConnectionsCBDelegate(StatsXml);
         }
 
         /// <summary>
