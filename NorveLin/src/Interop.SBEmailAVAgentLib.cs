@@ -14,7 +14,7 @@ namespace NorveLin {
         /// The e-mail protection state has changed.
         /// </summary>
         [System.Runtime.InteropServices.DispIdAttribute(1)]
-        void EmailAVStateChangeCB(SBEmailAV_StateEnum a);
+        void EmailAVStateChangeCB(SBEmailAV_StateEnum state);
         
         /// <summary>
         /// The e-mail protection configuration has changed.
@@ -26,7 +26,7 @@ namespace NorveLin {
         /// The e-mail protection notifies its clients.
         /// </summary>
         [System.Runtime.InteropServices.DispIdAttribute(3)]
-        void EmailAVNotifyCB([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string a);
+        void EmailAVNotifyCB([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string message);
     }
     
     /// <summary>
@@ -47,7 +47,7 @@ namespace NorveLin {
     /// Handler of the EmailAVStateChangeCB callback.
     /// </summary>
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
-    public delegate void _ISBEmailAVEvents_EmailAVStateChangeCBEventHandler(SBEmailAV_StateEnum a);
+    public delegate void _ISBEmailAVEvents_EmailAVStateChangeCBEventHandler(SBEmailAV_StateEnum state);
     
     /// <summary>
     /// Handler of the EmailAVConfigChangeCB callback.
@@ -59,7 +59,7 @@ namespace NorveLin {
     /// Handler of the EmailAVNotifyCB callback.
     /// </summary>
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
-    public delegate void _ISBEmailAVEvents_EmailAVNotifyCBEventHandler([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string a);
+    public delegate void _ISBEmailAVEvents_EmailAVNotifyCBEventHandler([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string message);
     
     /// <summary>
     /// The class interface of the EmailAV coclass.

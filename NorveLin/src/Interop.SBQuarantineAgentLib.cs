@@ -69,7 +69,7 @@ namespace NorveLin {
         /// A quarantined item has changed.
         /// </summary>
         [System.Runtime.InteropServices.DispIdAttribute(1)]
-        void QuarantineStateChangeCB([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string a, SBQuarantine_ActionEnum b, SBQuarantine_CleanerEnum c);
+        void QuarantineStateChangeCB([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string quarantineId, SBQuarantine_ActionEnum action, SBQuarantine_CleanerEnum cleanerResult);
     }
     
     /// <summary>
@@ -86,7 +86,7 @@ namespace NorveLin {
     /// Handler of the QuarantineStateChangeCB callback.
     /// </summary>
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
-    public delegate void _ISBQuarantineEvents_QuarantineStateChangeCBEventHandler([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string a, SBQuarantine_ActionEnum b, SBQuarantine_CleanerEnum c);
+    public delegate void _ISBQuarantineEvents_QuarantineStateChangeCBEventHandler([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string quarantineId, SBQuarantine_ActionEnum action, SBQuarantine_CleanerEnum cleanerResult);
     
     /// <summary>
     /// The class interface of the Quarantine coclass.

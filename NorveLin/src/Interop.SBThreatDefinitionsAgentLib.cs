@@ -14,7 +14,7 @@ namespace NorveLin {
         /// Progress of a threat definitions update.
         /// </summary>
         [System.Runtime.InteropServices.DispIdAttribute(1)]
-        void ThreatDefMergeCB(uint a, SBThreatDefinitions_StatusEnum b, uint c, uint d);
+        void ThreatDefMergeCB(uint first, SBThreatDefinitions_StatusEnum status, uint second, uint third);
         
         /// <summary>
         /// The threat definitions configuration has changed.
@@ -26,14 +26,14 @@ namespace NorveLin {
         /// Asks whether an update may start.
         /// </summary>
         [System.Runtime.InteropServices.DispIdAttribute(3)]
-        void ThreatDefinitionsPreUpdateCB(ref sbyte a);
+        void ThreatDefinitionsPreUpdateCB(ref sbyte result);
     }
     
     /// <summary>
     /// Handler of the ThreatDefMergeCB callback.
     /// </summary>
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
-    public delegate void _ISBThreatDefinitionsEvents_ThreatDefMergeCBEventHandler(uint a, SBThreatDefinitions_StatusEnum b, uint c, uint d);
+    public delegate void _ISBThreatDefinitionsEvents_ThreatDefMergeCBEventHandler(uint first, SBThreatDefinitions_StatusEnum status, uint second, uint third);
     
     /// <summary>
     /// Handler of the ThreatDefinitionsConfigChangeCB callback.
@@ -45,7 +45,7 @@ namespace NorveLin {
     /// Handler of the ThreatDefinitionsPreUpdateCB callback.
     /// </summary>
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
-    public delegate void _ISBThreatDefinitionsEvents_ThreatDefinitionsPreUpdateCBEventHandler(out sbyte a);
+    public delegate void _ISBThreatDefinitionsEvents_ThreatDefinitionsPreUpdateCBEventHandler(out sbyte result);
     
     /// <summary>
     /// The status of a threat definitions update.

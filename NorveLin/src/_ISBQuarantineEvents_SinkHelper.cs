@@ -13,11 +13,11 @@ namespace NorveLin
 
         public _ISBQuarantineEvents_QuarantineStateChangeCBEventHandler m_QuarantineStateChangeCBDelegate;
 
-        public void QuarantineStateChangeCB(string a, SBQuarantine_ActionEnum b, SBQuarantine_CleanerEnum c)
+        public void QuarantineStateChangeCB(string quarantineId, SBQuarantine_ActionEnum action, SBQuarantine_CleanerEnum cleanerResult)
         {
             // With no handler attached, the notification is dropped silently.
             if (m_QuarantineStateChangeCBDelegate != null)
-                m_QuarantineStateChangeCBDelegate(a, b, c);
+                m_QuarantineStateChangeCBDelegate(quarantineId, action, cleanerResult);
         }
 
         internal _ISBQuarantineEvents_SinkHelper()
