@@ -139,7 +139,7 @@ namespace NorveLin {
         /// Receive the state of the HIPS component
         /// </summary>
         [System.Runtime.InteropServices.DispIdAttribute(1)]
-        void HIPSStateChangeCB(SBHIPS_StateEnum APState);
+        void HIPSStateChangeCB(SBHIPS_StateEnum HIPSState);
         
         /// <summary>
         /// The configuration of the HIPS agent has changed.
