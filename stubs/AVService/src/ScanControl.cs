@@ -153,7 +153,7 @@ namespace AVService.Stub
             SetState(SBScanControl_StateEnum.SBScanControl_StateCleaning);
             for (int i = 0; i < items.Count; i++)
             {
-                var threatId = (uint)(int)items[i].threat.Attribute("id");
+                var threatId = (uint)items[i].threat.Attribute("id");
                 var file = (string)items[i].trace.Attribute("dispValue");
                 ServiceHost.Component<Quarantine>().QuarantineFile2(SBQuarantine_SourceEnum.SBQuarantine_Source_SCANNER, threatId, file, out var quarantineId, out var result);
                 items[i].threat.SetAttributeValue("quarantineId", quarantineId);
