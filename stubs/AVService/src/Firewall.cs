@@ -118,7 +118,7 @@ namespace AVService.Stub
         /// <summary>The answer to a prompt is reported; a blocking answer counts as blocked by an application rule.</summary>
         public void FWPromptAnswer(string FWEventXML)
         {
-            if ((string)XElement.Parse(FWEventXML).Attribute("PromptAnswerEnum") == "2")
+            if ((string)XElement.Parse(FWEventXML).Attribute("PromptAnswerEnum") == ((int)SBFirewall_PromptAnswerEnum.SBFirewall_PromptAnswerBlock).ToString())
                 Count("Block");
             FWReportingCB?.Invoke(FWEventXML);
         }
