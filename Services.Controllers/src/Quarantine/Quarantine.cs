@@ -121,9 +121,9 @@ namespace Services.Controllers.Quarantine
         }
 
         [Obfuscation(Exclude = false)]
-        private void QuarantineStateChangeCB(string quarantineId, SBQuarantine_ActionEnum status, SBQuarantine_CleanerEnum result)
+        private void QuarantineStateChangeCB(string quarantineId, SBQuarantine_ActionEnum action, SBQuarantine_CleanerEnum result)
         {
-            stateChanged?.Invoke(this, new StateEventArgs(quarantineId, (DataModel.Controllers.Quarantine.Action)status, (CleanerResult)result));
+            stateChanged?.Invoke(this, new StateEventArgs(quarantineId, (DataModel.Controllers.Quarantine.Action)action, (CleanerResult)result));
         }
 
         #endregion
