@@ -108,10 +108,10 @@ namespace Infrastructure.UserInterface.Utils
 
 				// Invoke blocks until ShowDialog returns. Send priority puts the delegate ahead of
 				// queued work, and on the UI thread it runs inline.
-				dispatcher.Invoke(DispatcherPriority.Send, (Action)(() => 
+				dispatcher.Invoke(DispatcherPriority.Send, () => 
 				{
 					ret = WebUtils.ShowDialog<T>(Application.Current.MainWindow, title, url, callback, beforeShowCallback);
-				}));	
+				});	
 			}
 
 			return ret;
